@@ -218,6 +218,99 @@ namespace DbLib
 		}
 
         /// <summary>
+        /// 由查询的结构信息(KeyInfo)获取表字段信息，出错时返回null并记录错误信息
+        /// </summary>
+        /// <param name="table">表名</param>
+        /// <returns>字段信息数组</returns>
+        protected TableField[] GetFieldsFromSchema(string table)
+        {
+            try
+            {
+                IDbCommand cmd = m_db.Command;
+                cmd.Parameters.Clear();
+                cmd.CommandType = CommandType.Text;
+                cmd.CommandText = "SELECT * FROM " + table;
+                m_db.Open();
+                DataTable schema;
+                using (IDataReader reader = cmd.ExecuteReader(CommandBehavior.KeyInfo | CommandBehavior.SchemaOnly))
+                {
+                    schema = reader.GetSchemaTable();
+                }
+                TableField[] fields = new TableField[schema.Rows.Count];
+                for (int i = 0; i < fields.Length; i++)
+                {
+                    DataRow row = schema.Rows[i];
+                    fields[i] = new TableField((string)row["ColumnName"], null, GetFieldType((Type)row["DataType"]), System.Convert.ToInt32(row["ColumnSize"]));
+                    if (fields[i].FieldType == FieldType.DECIMAL)
+                    {
+                        fields[i].Precision = System.Convert.ToInt32(row["NumericPrecision"]);
+                        fields[i].Digits = System.Convert.ToInt32(row["NumericScale"]);
+                    }
+                    fields[i].IsKey = row["IsKey"] is bool && (bool)row["IsKey"];
+                    fields[i].IsNullable = row["AllowDBNull"] is bool && (bool)row["AllowDBNull"];
+                    fields[i].IsAutoIncrement = row["IsAutoIncrement"] is bool && (bool)row["IsAutoIncrement"];
+                }
+                return fields;
+            }
+            catch (Exception e)
+            {
+                m_error = e.Message;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// 由.net数据类型得到字段类型
+        /// </summary>
+        public static FieldType GetFieldType(Type type)
+        {
+            switch (Type.GetTypeCode(type))
+            {
+                case TypeCode.String:
+                    return FieldType.STRING;
+                case TypeCode.Byte:
+                case TypeCode.Int16:
+                case TypeCode.Int32:
+                    return FieldType.INT;
+                case TypeCode.Int64:
+                    return FieldType.INT64;
+                case TypeCode.Decimal:
+                    return FieldType.DECIMAL;
+                case TypeCode.Double:
+                    return FieldType.FLOAT;
+                case TypeCode.Single:
+                    return FieldType.REAL;
+                case TypeCode.Boolean:
+                    return FieldType.BIT;
+                case TypeCode.DateTime:
+                    return FieldType.DATETIME;
+            }
+            return type == typeof(byte[]) ? FieldType.BINARY : FieldType.UNKNOWN;
+        }
+
+        /// <summary>
+        /// 执行返回单列的查询，出错时返回null并记录错误信息
+        /// </summary>
+        protected string[] GetStringList(string sql, ParameterItem[] pars)
+        {
+            try
+            {
+                DataTable tb = m_db.GetData(sql, pars).Tables[0];
+                string[] result = new string[tb.Rows.Count];
+                for (int i = 0; i < result.Length; i++)
+                {
+                    result[i] = tb.Rows[i][0].ToString();
+                }
+                return result;
+            }
+            catch (Exception e)
+            {
+                m_error = e.Message;
+            }
+            return null;
+        }
+
+        /// <summary>
         /// 获取数据库中的表列表
         /// </summary>
         /// <returns>表列表</returns>

@@ -15,8 +15,7 @@ namespace DbLib.Scripting
 		
 		/// <summary>
 		/// Splits the script into batches at lines that are exactly "GO", ignoring case only as
-		/// written. Lines end at '\r' and '\n' is ignored, so a file with bare '\n' line endings is
-		/// seen as one line.
+		/// written. Lines end at '\r' or '\n'; the empty line between the two of a "\r\n" is skipped.
 		/// </summary>
 		private ArrayList ReadScript(string strScript)
 		{
@@ -28,10 +27,7 @@ namespace DbLib.Scripting
 			bool inComment = false;
 			foreach(char c in chs)
 			{
-				if(c=='\n')
-				{
-				}
-				else if(c=='\r')
+				if(c=='\r' || c=='\n')
 				{
 					string l = line.ToString().Trim();
 					line.Length = 0;
