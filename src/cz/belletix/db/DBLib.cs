@@ -90,8 +90,7 @@ namespace cz.belletix.db
             }
             if (TransactionOpen == false)
             {
-                // OpenConnection above may run InitCommand through ExecuteNonQuery, which opens
-                // and commits its own short transaction first.
+                // OpenConnection above has already run InitCommand outside any transaction.
                 Transaction = Connection.BeginTransaction();
                 WriteTrace(DateTime.Now, "BeginTransaction", "", null);
                 return TransactionOpen = true;
@@ -373,8 +372,15 @@ namespace cz.belletix.db
                 Connection.Open();
                 // A newly opened connection has no transaction, so any old handle is dropped.
                 Transaction = null;
+                // Run on the connection itself: going through ExecuteNonQuery would commit and
+                // close the connection again before the caller's command.
                 if (InitCommand.Length > 0)
-                    ExecuteNonQuery(InitCommand, null);
+                {
+                    DbCommand init = CreateCommand();
+                    PrepareCommand(init);
+                    init.CommandText = InitCommand;
+                    init.ExecuteNonQuery();
+                }
             }
         }
         protected virtual void CloseConnection()
