@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using OracleCommand = System.Data.OracleClient.OracleCommand;
+using OracleParameter = System.Data.OracleClient.OracleParameter;
 using OracleType = System.Data.OracleClient.OracleType;
 using System.Data.SqlClient;
 using DbLib;
@@ -78,10 +79,10 @@ namespace BackEnd.Tests
 			Assert.Equal(ParameterDirection.Output, sql.Parameters[1].Direction);
 			OracleCommand ora = new OracleCommand();
 			new OracleCommandBuilder().FillProcedurePar(ora, pars);
-			Assert.Equal("TOTAL", ora.Parameters[1].ParameterName);
-			Assert.Equal(OracleType.Number, ora.Parameters[1].OracleType);
+			Assert.Equal("TOTAL", ((OracleParameter)ora.Parameters[1]).ParameterName);
+			Assert.Equal(OracleType.Number, ((OracleParameter)ora.Parameters[1]).OracleType);
 			new OracleCommandBuilder().FillPar(ora, new ParameterItem[] { new ParameterItem(new TableField("pic", null, FieldType.IMAGE, 0), new byte[1]) });
-			Assert.Equal(OracleType.Blob, ora.Parameters[2].OracleType);
+			Assert.Equal(OracleType.Blob, ((OracleParameter)ora.Parameters[2]).OracleType);
 		}
 	}
 }
