@@ -1,0 +1,1422 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Common;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Numerics;
+using System.Text;
+using MySqlConnector;
+
+namespace TdsServer
+{
+	/// <summary>One client session: its TDS conversation and the MariaDB session behind it.</summary>
+	class Session
+	{
+		readonly TcpClient client;
+		readonly Stream stream;
+		int packetSize = 4096;
+		uint tdsVersion = 0x74000004;
+		MySqlConnection db;
+		string database = "";
+
+		// Session state that T-SQL has and MariaDB does not.
+		long lastCount;
+		bool browse;
+		bool fmtOnly;
+		bool noCount;
+		int tranCount;
+		long descriptor;
+		static long descriptors;
+
+		// The response being built and its last DONE, held back until it is known whether more follows.
+		TdsWriter w;
+		byte pendingToken;
+		ushort pendingStatus;
+		ushort pendingCmd;
+		long pendingCount;
+		bool pending;
+
+		public Session(TcpClient client)
+		{
+			this.client = client;
+			stream = client.GetStream();
+		}
+
+		public void Run()
+		{
+			try
+			{
+				while (true)
+				{
+					byte type, status;
+					byte[] payload = Tds.ReadMessage(stream, out type, out status);
+					if (payload == null)
+					{
+						break;
+					}
+					w = new TdsWriter();
+					pending = false;
+					if ((status & Tds.StatusResetConnection) != 0 && db != null)
+					{
+						ResetConnection((status & Tds.StatusResetConnectionSkipTran) != 0);
+					}
+					switch (type)
+					{
+						case Tds.PreLogin:
+							PreLogin();
+							break;
+						case Tds.Login7:
+							if (!Login(payload))
+							{
+								Send();
+								return;
+							}
+							break;
+						case Tds.SqlBatch:
+							Batch(payload);
+							break;
+						case Tds.Rpc:
+							Rpc(payload);
+							break;
+						case Tds.TransactionManager:
+							TransactionRequest(payload);
+							break;
+						case Tds.Attention:
+							// Requests are answered whole before the next is read: only acknowledge.
+							w.Done(0xFD, Tds.DoneAttention, 0, 0);
+							break;
+						default:
+							Error(50000, "TdsServer: unsupported packet type " + type);
+							w.Done(0xFD, Tds.DoneError, 0, 0);
+							break;
+					}
+					Send();
+				}
+			}
+			catch (Exception ex) when (ex is IOException || ex is SocketException)
+			{
+				// The client went away.
+			}
+			catch (Exception ex)
+			{
+				Console.WriteLine("TdsServer session failed: " + ex);
+			}
+			finally
+			{
+				db?.Dispose();
+				client.Dispose();
+			}
+		}
+
+		void Send()
+		{
+			FlushDone(false);
+			if (Program.Trace)
+			{
+				Program.Log("reply: " + Convert.ToHexString(w.ToArray()));
+			}
+			Tds.WriteMessage(stream, Tds.TabularResult, w.ToArray(), packetSize);
+		}
+
+		// ---- Login ----
+
+		void PreLogin()
+		{
+			// Options VERSION (6 bytes), ENCRYPTION (1 byte: ENCRYPT_NOT_SUP), INSTOPT, THREADID, MARS.
+			byte[][] options =
+			{
+				new byte[] { 15, 0, 0x07, 0xD0, 0, 0 },
+				new byte[] { 2 },
+				new byte[] { 0 },
+				new byte[0],
+				new byte[] { 0 }
+			};
+			byte[] ids = { 0, 1, 2, 3, 4 };
+			var head = new MemoryStream();
+			var body = new MemoryStream();
+			int offset = options.Length * 5 + 1;
+			for (int i = 0; i < options.Length; i++)
+			{
+				head.WriteByte(ids[i]);
+				head.WriteByte((byte)((offset + body.Length) >> 8));
+				head.WriteByte((byte)(offset + body.Length));
+				head.WriteByte((byte)(options[i].Length >> 8));
+				head.WriteByte((byte)options[i].Length);
+				body.Write(options[i], 0, options[i].Length);
+			}
+			head.WriteByte(0xFF);
+			body.WriteTo(head);
+			w.Bytes(head.ToArray());
+		}
+
+		/// <summary>LOGIN7 (2.2.6.4): opens the MariaDB session with the login's user, password and
+		/// database, and answers as SQL Server does.</summary>
+		bool Login(byte[] p)
+		{
+			tdsVersion = BitConverter.ToUInt32(p, 4);
+			int requested = BitConverter.ToInt32(p, 8);
+			byte optionFlags3 = p[27];
+			string user = Field(p, 40);
+			string password = DecodePassword(p, 44);
+			database = Field(p, 68);
+			if (requested >= 512 && requested <= 32767)
+			{
+				packetSize = requested;
+			}
+			var csb = new MySqlConnectionStringBuilder
+			{
+				Server = "127.0.0.1",
+				Port = (uint)Program.MariaDbPort,
+				UserID = user,
+				Password = password,
+				Database = database,
+				AllowUserVariables = true,
+				GuidFormat = MySqlGuidFormat.None,
+				ConvertZeroDateTime = true,
+				Pooling = false,
+				SslMode = MySqlSslMode.None,
+				DefaultCommandTimeout = 0
+			};
+			try
+			{
+				db = new MySqlConnection(csb.ConnectionString);
+				db.Open();
+				// T-SQL string literals know no backslash escapes.
+				Run("SET sql_mode='MSSQL,NO_BACKSLASH_ESCAPES'");
+			}
+			catch (MySqlException ex)
+			{
+				db?.Dispose();
+				db = null;
+				if (ex.Number == 1049)
+				{
+					Error(4060, "Cannot open database \"" + database + "\" requested by the login. The login failed.",
+						11);
+				}
+				else if (ex.Number == 1045)
+				{
+					Error(18456, "Login failed for user '" + user + "'.", 14);
+				}
+				else
+				{
+					Error(18456, "Login failed for user '" + user + "'. MariaDB: " + ex.Message, 14);
+				}
+				w.Done(0xFD, Tds.DoneError, 0, 0);
+				return false;
+			}
+			if (database == "")
+			{
+				database = "master";
+			}
+			w.EnvChange(1, database, "master");
+			w.EnvChangeBytes(7, Tds.Collation, new byte[0]);
+			w.EnvChange(2, "us_english", "");
+			w.Token(0xAD, x =>
+			{
+				x.Byte(1);
+				x.Byte((int)(tdsVersion >> 24));
+				x.Byte((int)(tdsVersion >> 16));
+				x.Byte((int)(tdsVersion >> 8));
+				x.Byte((int)tdsVersion);
+				x.BVarChar("Microsoft SQL Server");
+				x.Bytes(new byte[] { 15, 0, 0x07, 0xD0 });
+			});
+			w.EnvChange(4, packetSize.ToString(CultureInfo.InvariantCulture), "4096");
+			if ((optionFlags3 & 0x10) != 0)
+			{
+				// FEATUREEXTACK with no feature acknowledged: the client asked for extensions.
+				w.Byte(0xAE);
+				w.Byte(0xFF);
+			}
+			w.Done(0xFD, 0, 0, 0);
+			return true;
+		}
+
+		static string Field(byte[] p, int at)
+		{
+			int offset = BitConverter.ToUInt16(p, at);
+			int length = BitConverter.ToUInt16(p, at + 2);
+			return Encoding.Unicode.GetString(p, offset, length * 2);
+		}
+
+		/// <summary>The password's bytes have their nibbles swapped and are XORed with 0xA5.</summary>
+		static string DecodePassword(byte[] p, int at)
+		{
+			int offset = BitConverter.ToUInt16(p, at);
+			int length = BitConverter.ToUInt16(p, at + 2) * 2;
+			var b = new byte[length];
+			for (int i = 0; i < length; i++)
+			{
+				int x = p[offset + i] ^ 0xA5;
+				b[i] = (byte)(((x & 0x0F) << 4) | (x >> 4));
+			}
+			return Encoding.Unicode.GetString(b);
+		}
+
+		void ResetConnection(bool keepTransaction)
+		{
+			browse = false;
+			fmtOnly = false;
+			noCount = false;
+			if (!keepTransaction && tranCount > 0)
+			{
+				Run("ROLLBACK");
+				tranCount = 0;
+			}
+			// ENVCHANGE 18: reset completion acknowledgement.
+			w.Token(0xE3, x =>
+			{
+				x.Byte(18);
+				x.Byte(0);
+				x.Byte(0);
+			});
+		}
+
+		// ---- Responses ----
+
+		void Error(int number, string text, byte severity = 16)
+		{
+			w.Message(0xAA, number, 1, severity, text);
+		}
+
+		/// <summary>Ends a statement's output with a DONE or DONEINPROC; whether more follows is known
+		/// only at the next one.</summary>
+		void EndStatement(byte token, ushort status, ushort cmd, long count)
+		{
+			FlushDone(true);
+			pending = true;
+			pendingToken = token;
+			pendingStatus = status;
+			pendingCmd = cmd;
+			pendingCount = count;
+		}
+
+		void FlushDone(bool more)
+		{
+			if (pending)
+			{
+				pending = false;
+				ushort status = pendingStatus;
+				if (more || pendingToken == 0xFF)
+				{
+					status |= Tds.DoneMore;
+				}
+				w.Done(pendingToken, status, pendingCmd, pendingCount);
+			}
+		}
+
+		/// <summary>The SQL Server error number nearest to a MariaDB one.</summary>
+		static int MapError(int n)
+		{
+			switch (n)
+			{
+				case 1146:
+					return 208;
+				case 1054:
+					return 207;
+				case 1062:
+					return 2627;
+				case 1064:
+					return 102;
+				case 1048:
+					return 515;
+				case 1451:
+				case 1452:
+					return 547;
+				case 1305:
+					return 2812;
+				default:
+					return 50000;
+			}
+		}
+
+		// ---- SQL batch ----
+
+		void Batch(byte[] p)
+		{
+			var r = new TdsReader(p);
+			if (tdsVersion >= 0x72000000)
+			{
+				r.SkipAllHeaders();
+			}
+			string text = r.Chars((p.Length - r.Position) / 2);
+			Program.Log("batch: " + text);
+			try
+			{
+				ExecuteText(text, null, 0xFD);
+				if (!pending)
+				{
+					w.Done(0xFD, 0, 0, 0);
+				}
+			}
+			catch (Exception ex) when (IsSqlError(ex))
+			{
+				SendError(ex, 0xFD);
+			}
+		}
+
+		static bool IsSqlError(Exception ex)
+		{
+			return ex is MySqlException || ex is TdsError || ex is NotSupportedException;
+		}
+
+		/// <summary>An error ends the request: ERROR token, then the final DONE with the error bit.</summary>
+		void SendError(Exception ex, byte doneToken)
+		{
+			FlushDone(true);
+			int number = ex is MySqlException m ? MapError(m.Number) : ex is TdsError t ? t.Number : 50000;
+			Program.Log("  error " + number + ": " + ex.Message);
+			Error(number, ex.Message);
+			w.Done(doneToken, Tds.DoneError, 0, 0);
+		}
+
+		/// <summary>Runs T-SQL text statement by statement; values are the parameters to put in.</summary>
+		void ExecuteText(string text, Dictionary<string, object> values, byte doneToken)
+		{
+			List<Tok> toks = Sql.Lex(text);
+			if (values != null)
+			{
+				toks = Sql.Bind(toks, values);
+			}
+			foreach (List<Tok> stmt in Sql.Split(toks))
+			{
+				ExecuteStatement(stmt, doneToken);
+			}
+		}
+
+		void ExecuteStatement(List<Tok> stmt, byte doneToken)
+		{
+			List<Tok> words = Sql.Words(stmt);
+			string first = Sql.FirstWord(stmt);
+			string second = words.Count > 1 ? words[1].Text.ToUpperInvariant() : "";
+			string third = words.Count > 2 ? words[2].Text.ToUpperInvariant() : "";
+			switch (first)
+			{
+				case "SET":
+					if (words.Count > 1 && words[1].Kind == Kind.Word && second != "TRANSACTION")
+					{
+						SetOption(second, third);
+						return;
+					}
+					break;
+				case "DECLARE":
+				case "PRINT":
+					return;
+				case "BEGIN":
+					if (second == "TRAN" || second == "TRANSACTION" || second == "")
+					{
+						Begin(0);
+						return;
+					}
+					break;
+				case "COMMIT":
+					Commit();
+					return;
+				case "ROLLBACK":
+					if ((second == "TRAN" || second == "TRANSACTION") && words.Count > 2 && tranCount > 0)
+					{
+						RollbackTo(words[2].Name);
+						return;
+					}
+					Rollback();
+					return;
+				case "SAVE":
+					Run("SAVEPOINT " + words[words.Count - 1].Name);
+					return;
+				case "USE":
+					ChangeDatabase(words[1].Name);
+					return;
+			}
+			string sql = Sql.Rewrite(stmt, lastCount, tranCount);
+			ushort cmd = first == "INSERT" ? Tds.CmdInsert : first == "UPDATE" ? Tds.CmdUpdate
+				: first == "DELETE" ? Tds.CmdDelete : Tds.CmdOther;
+			bool dml = cmd != Tds.CmdOther || first == "REPLACE" || first == "MERGE";
+			if (fmtOnly && first != "SELECT" && first != "WITH")
+			{
+				// SET FMTONLY ON: only the metadata of queries is wanted; nothing else is run.
+				return;
+			}
+			Program.Log("  -> " + sql);
+			Query(sql, doneToken, dml ? cmd : Tds.CmdOther, dml);
+		}
+
+		/// <summary>Runs one MariaDB statement, sending its result sets and row count.</summary>
+		void Query(string sql, byte doneToken, ushort cmd, bool dml)
+		{
+			using (var command = new MySqlCommand(sql, db))
+			using (MySqlDataReader reader = command.ExecuteReader())
+			{
+				bool any = false;
+				do
+				{
+					if (reader.FieldCount > 0)
+					{
+						any = true;
+						long rows = SendResultSet(reader);
+						EndStatement(doneToken, noCount ? (ushort)0 : Tds.DoneCount, Tds.CmdSelect, rows);
+						lastCount = rows;
+					}
+				}
+				while (reader.NextResult());
+				reader.Close();
+				if (dml)
+				{
+					long count = Math.Max(0, reader.RecordsAffected);
+					EndStatement(doneToken, noCount ? (ushort)0 : Tds.DoneCount, cmd, count);
+					lastCount = count;
+				}
+				else if (!any)
+				{
+					EndStatement(doneToken, 0, Tds.CmdOther, 0);
+					lastCount = 0;
+				}
+			}
+		}
+
+		/// <summary>Runs a statement of the stand-in's own, without output to the client.</summary>
+		void Run(string sql)
+		{
+			Program.Log("  -> " + sql);
+			using (var command = new MySqlCommand(sql, db))
+			{
+				command.ExecuteNonQuery();
+			}
+		}
+
+		object Scalar(string sql)
+		{
+			Program.Log("  -> " + sql);
+			using (var command = new MySqlCommand(sql, db))
+			{
+				return command.ExecuteScalar();
+			}
+		}
+
+		void SetOption(string option, string value)
+		{
+			bool on = value == "ON";
+			switch (option)
+			{
+				case "FMTONLY":
+					fmtOnly = on;
+					break;
+				case "NO_BROWSETABLE":
+					browse = on;
+					break;
+				case "NOCOUNT":
+					noCount = on;
+					break;
+			}
+			// Everything else (TEXTSIZE, ANSI_..., ARITHABORT, ...) only matters to SQL Server.
+		}
+
+		void ChangeDatabase(string name)
+		{
+			db.ChangeDatabase(name);
+			FlushDone(true);
+			w.EnvChange(1, name, database);
+			database = name;
+		}
+
+		// ---- Result sets ----
+
+		/// <summary>Sends a result set: COLMETADATA, in browse mode TABNAME and COLINFO, then its rows
+		/// (none under SET FMTONLY ON). Returns the row count.</summary>
+		long SendResultSet(MySqlDataReader reader)
+		{
+			FlushDone(true);
+			var schema = reader.GetColumnSchema();
+			var rows = new List<object[]>();
+			while (reader.Read())
+			{
+				var values = new object[reader.FieldCount];
+				for (int i = 0; i < values.Length; i++)
+				{
+					values[i] = reader.IsDBNull(i) ? null : reader.GetValue(i);
+				}
+				rows.Add(values);
+			}
+			var columns = new List<Column>();
+			for (int i = 0; i < schema.Count; i++)
+			{
+				columns.Add(MapColumn((MySqlDbColumn)schema[i], rows, i));
+			}
+			w.ColMetadata(columns);
+			if (browse)
+			{
+				SendBrowseInfo(columns);
+			}
+			if (!fmtOnly)
+			{
+				foreach (object[] values in rows)
+				{
+					w.Row(columns, values);
+				}
+			}
+			return fmtOnly ? 0 : rows.Count;
+		}
+
+		/// <summary>The SQL Server type a MariaDB column comes back as. Integer expressions (COUNT(*),
+		/// literals, SUM of integers), which MariaDB types BIGINT or DECIMAL, come back as int when their
+		/// values fit, as in T-SQL.</summary>
+		static Column MapColumn(MySqlDbColumn s, List<object[]> rows, int index)
+		{
+			var c = new Column();
+			c.Name = s.ColumnName;
+			c.BaseTable = s.BaseTableName;
+			c.BaseColumn = string.IsNullOrEmpty(s.BaseColumnName) ? s.ColumnName : s.BaseColumnName;
+			c.IsExpression = string.IsNullOrEmpty(s.BaseTableName);
+			c.IsKey = s.IsKey == true;
+			bool fitsInt = rows.All(r => r[index] == null || FitsInt(r[index]));
+			switch (s.ProviderType)
+			{
+				case MySqlDbType.Bool:
+					c.Type = Tds.BitN;
+					c.Size = 1;
+					break;
+				case MySqlDbType.Bit:
+					c.Type = s.ColumnSize == 1 ? Tds.BitN : Tds.IntN;
+					c.Size = s.ColumnSize == 1 ? 1 : 8;
+					break;
+				case MySqlDbType.Byte:
+				case MySqlDbType.UByte:
+					c.Type = Tds.IntN;
+					c.Size = 1;
+					break;
+				case MySqlDbType.Int16:
+				case MySqlDbType.Year:
+					c.Type = Tds.IntN;
+					c.Size = 2;
+					break;
+				case MySqlDbType.UInt16:
+				case MySqlDbType.Int24:
+				case MySqlDbType.UInt24:
+				case MySqlDbType.Int32:
+					c.Type = Tds.IntN;
+					c.Size = 4;
+					break;
+				case MySqlDbType.UInt32:
+				case MySqlDbType.Int64:
+				case MySqlDbType.UInt64:
+					// An expression of display width 20 keeps a BIGINT column's type (MAX(id) of a bigint);
+					// COUNT(*) (width 21), literals and arithmetic are int in T-SQL.
+					c.Type = Tds.IntN;
+					c.Size = c.IsExpression && fitsInt && s.ColumnSize != 20 ? 4 : 8;
+					break;
+				case MySqlDbType.Decimal:
+				case MySqlDbType.NewDecimal:
+					if (c.IsExpression && s.NumericScale == 0 && s.NumericPrecision == 1)
+					{
+						// CAST(x AS bit), see Sql.CastTypes.
+						c.Type = Tds.BitN;
+						c.Size = 1;
+					}
+					else if (c.IsExpression && s.NumericScale == 0 && (s.NumericPrecision == 3
+						|| s.NumericPrecision == 5 || s.NumericPrecision == 19))
+					{
+						// CAST(x AS tinyint / smallint / bigint), see Sql.CastTypes.
+						c.Type = Tds.IntN;
+						c.Size = s.NumericPrecision == 3 ? 1 : s.NumericPrecision == 5 ? 2 : 8;
+					}
+					else if (c.IsExpression && s.NumericScale == 0 && fitsInt)
+					{
+						c.Type = Tds.IntN;
+						c.Size = 4;
+					}
+					else
+					{
+						c.Type = Tds.DecimalN;
+						c.Precision = (byte)Math.Min(38, Math.Max(1, s.NumericPrecision ?? 18));
+						c.Scale = (byte)Math.Min(c.Precision, s.NumericScale ?? 0);
+					}
+					break;
+				case MySqlDbType.Float:
+					c.Type = Tds.FltN;
+					c.Size = 4;
+					break;
+				case MySqlDbType.Double:
+					c.Type = Tds.FltN;
+					c.Size = 8;
+					break;
+				case MySqlDbType.DateTime:
+				case MySqlDbType.Timestamp:
+				case MySqlDbType.Date:
+				case MySqlDbType.Newdate:
+					c.Type = Tds.DateTimN;
+					c.Size = 8;
+					break;
+				case MySqlDbType.Null:
+					c.Type = Tds.IntN;
+					c.Size = 4;
+					break;
+				case MySqlDbType.Binary:
+				case MySqlDbType.VarBinary:
+				case MySqlDbType.TinyBlob:
+				case MySqlDbType.Blob:
+				case MySqlDbType.MediumBlob:
+				case MySqlDbType.LongBlob:
+				case MySqlDbType.Geometry:
+				{
+					c.Type = Tds.BigVarBinary;
+					int longest = rows.Max(r => (r[index] as byte[])?.Length) ?? 0;
+					int size = Math.Max(Math.Max(1, s.ColumnSize ?? 0), longest);
+					c.Size = size <= 8000 ? size : 0xFFFF;
+					break;
+				}
+				default:
+				{
+					// Text of every kind (and TIME, JSON, ENUM, SET): nvarchar.
+					c.Type = Tds.NVarChar;
+					for (int r = 0; r < rows.Count; r++)
+					{
+						if (rows[r][index] != null && !(rows[r][index] is string))
+						{
+							rows[r][index] = rows[r][index] is byte[] b ? Encoding.UTF8.GetString(b)
+								: Convert.ToString(rows[r][index], CultureInfo.InvariantCulture);
+						}
+					}
+					int longest = rows.Max(r => (r[index] as string)?.Length) ?? 0;
+					int size = Math.Max(Math.Max(1, s.ColumnSize ?? 0), longest);
+					c.Size = size <= 4000 ? size * 2 : 0xFFFF;
+					break;
+				}
+			}
+			if (s.AllowDBNull != false || rows.Any(r => r[index] == null))
+			{
+				c.Flags |= Tds.FlagNullable;
+			}
+			if (s.IsAutoIncrement == true)
+			{
+				c.Flags |= Tds.FlagIdentity;
+			}
+			else if (!c.IsExpression)
+			{
+				// SqlClient masks the updatability bits with 0x0B: only 0x08 reads as not read-only.
+				c.Flags |= Tds.FlagUpdatableUnknown;
+			}
+			return c;
+		}
+
+		static bool FitsInt(object v)
+		{
+			switch (v)
+			{
+				case long l:
+					return l >= int.MinValue && l <= int.MaxValue;
+				case ulong u:
+					return u <= int.MaxValue;
+				case decimal d:
+					return d >= int.MinValue && d <= int.MaxValue && d == Math.Truncate(d);
+				case int _:
+				case short _:
+				case byte _:
+				case sbyte _:
+				case ushort _:
+					return true;
+				case uint ui:
+					return ui <= int.MaxValue;
+				default:
+					return false;
+			}
+		}
+
+		/// <summary>Browse mode (SET NO_BROWSETABLE ON, which SqlClient sends for CommandBehavior.KeyInfo):
+		/// TABNAME lists the base tables, COLINFO ties each column to its table and column and tells keys and
+		/// expressions.</summary>
+		void SendBrowseInfo(List<Column> columns)
+		{
+			var tables = columns.Where(c => !c.IsExpression).Select(c => c.BaseTable)
+				.Distinct(StringComparer.OrdinalIgnoreCase).ToList();
+			w.Token(0xA4, x =>
+			{
+				foreach (string t in tables)
+				{
+					x.Byte(1);
+					x.USVarChar(t);
+				}
+			});
+			w.Token(0xA5, x =>
+			{
+				for (int i = 0; i < columns.Count; i++)
+				{
+					Column c = columns[i];
+					x.Byte(i + 1);
+					if (c.IsExpression)
+					{
+						x.Byte(0);
+						x.Byte(0x04);
+						continue;
+					}
+					x.Byte(tables.FindIndex(t => t.Equals(c.BaseTable, StringComparison.OrdinalIgnoreCase)) + 1);
+					bool renamed = !c.BaseColumn.Equals(c.Name, StringComparison.Ordinal);
+					x.Byte((c.IsKey ? 0x08 : 0) | (renamed ? 0x20 : 0));
+					if (renamed)
+					{
+						x.BVarChar(c.BaseColumn);
+					}
+				}
+			});
+		}
+
+		// ---- Transactions ----
+
+		/// <summary>Transaction manager request (2.2.6.9) from SqlConnection.BeginTransaction, Commit and
+		/// Rollback.</summary>
+		void TransactionRequest(byte[] p)
+		{
+			var r = new TdsReader(p);
+			r.SkipAllHeaders();
+			int request = r.UShort();
+			try
+			{
+				switch (request)
+				{
+					case 5:
+					{
+						int isolation = r.Byte();
+						r.BVarChar();
+						Begin(isolation);
+						break;
+					}
+					case 7:
+					case 8:
+					{
+						string name = r.BVarChar();
+						bool beginAgain = !r.AtEnd && (r.Byte() & 0x01) != 0;
+						if (request == 8 && name != "" && tranCount > 0)
+						{
+							RollbackTo(name);
+							break;
+						}
+						if (request == 7)
+						{
+							tranCount = Math.Min(tranCount, 1);
+							Commit();
+						}
+						else
+						{
+							Rollback();
+						}
+						if (beginAgain)
+						{
+							int isolation = r.Byte();
+							Begin(isolation);
+						}
+						break;
+					}
+					case 9:
+						Run("SAVEPOINT " + r.BVarChar());
+						break;
+					default:
+						Error(50000, "TdsServer: unsupported transaction manager request " + request);
+						w.Done(0xFD, Tds.DoneError, 0, 0);
+						return;
+				}
+				w.Done(0xFD, 0, 0, 0);
+			}
+			catch (Exception ex) when (IsSqlError(ex))
+			{
+				SendError(ex, 0xFD);
+			}
+		}
+
+		static readonly string[] Isolations =
+		{
+			null, "READ UNCOMMITTED", "READ COMMITTED", "REPEATABLE READ", "SERIALIZABLE", "REPEATABLE READ"
+		};
+
+		/// <summary>BEGIN TRAN: a nested one only counts (as @@TRANCOUNT does).</summary>
+		void Begin(int isolation)
+		{
+			if (tranCount > 0)
+			{
+				tranCount++;
+				return;
+			}
+			if (isolation > 0 && isolation < Isolations.Length)
+			{
+				Run("SET TRANSACTION ISOLATION LEVEL " + Isolations[isolation]);
+			}
+			Run("START TRANSACTION");
+			tranCount = 1;
+			descriptor = System.Threading.Interlocked.Increment(ref descriptors);
+			FlushDone(true);
+			w.EnvChangeBytes(8, BitConverter.GetBytes(descriptor), new byte[0]);
+		}
+
+		void Commit()
+		{
+			if (tranCount > 1)
+			{
+				tranCount--;
+				return;
+			}
+			Run("COMMIT");
+			if (tranCount == 1)
+			{
+				FlushDone(true);
+				w.EnvChangeBytes(9, new byte[0], BitConverter.GetBytes(descriptor));
+			}
+			tranCount = 0;
+		}
+
+		void Rollback()
+		{
+			Run("ROLLBACK");
+			if (tranCount > 0)
+			{
+				FlushDone(true);
+				w.EnvChangeBytes(10, new byte[0], BitConverter.GetBytes(descriptor));
+			}
+			tranCount = 0;
+		}
+
+		void RollbackTo(string name)
+		{
+			Run("ROLLBACK TO SAVEPOINT " + name);
+		}
+
+		// ---- RPC ----
+
+		/// <summary>A parameter of an RPC request: its name, status, type and value.</summary>
+		class Param
+		{
+			public string Name;
+			public bool Output;
+			public byte Type;
+			public int Size;
+			public byte Precision;
+			public byte Scale;
+			public object Value;
+		}
+
+		void Rpc(byte[] p)
+		{
+			var r = new TdsReader(p);
+			r.SkipAllHeaders();
+			try
+			{
+				// Several RPCs may come in one request, separated by a batch flag byte.
+				while (!r.AtEnd)
+				{
+					int nameLength = r.UShort();
+					string proc;
+					if (nameLength == 0xFFFF)
+					{
+						int id = r.UShort();
+						proc = id == 10 ? "sp_executesql" : "#" + id;
+					}
+					else
+					{
+						proc = r.Chars(nameLength);
+					}
+					r.UShort();
+					var pars = new List<Param>();
+					while (!r.AtEnd && p[r.Position] != 0x80 && p[r.Position] != 0xFF && p[r.Position] != 0xFE)
+					{
+						pars.Add(ReadParam(r));
+					}
+					if (!r.AtEnd)
+					{
+						r.Byte();
+					}
+					CallProc(proc, pars);
+				}
+			}
+			catch (Exception ex) when (IsSqlError(ex))
+			{
+				SendError(ex, 0xFE);
+			}
+		}
+
+		void CallProc(string proc, List<Param> pars)
+		{
+			Program.Log("rpc: " + proc + "(" + string.Join(", ", pars.Select(x => x.Name + "=" + x.Value)) + ")");
+			var outputs = new List<KeyValuePair<Param, object>>();
+			int status = 0;
+			if (proc.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase))
+			{
+				string text = (string)pars[0].Value;
+				var values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+				var outs = pars.Skip(2).Where(x => x.Output).ToList();
+				foreach (Param x in pars.Skip(2))
+				{
+					if (x.Output)
+					{
+						// Output parameters live in MariaDB user variables of the same name.
+						Run("SET " + x.Name + " = " + Sql.Literal(x.Value));
+					}
+					else
+					{
+						values[x.Name] = x.Value;
+					}
+				}
+				// SET options inside sp_executesql last until it ends, as in SQL Server.
+				bool[] saved = { browse, fmtOnly, noCount };
+				try
+				{
+					ExecuteText(text, values, 0xFF);
+				}
+				finally
+				{
+					browse = saved[0];
+					fmtOnly = saved[1];
+					noCount = saved[2];
+				}
+				if (outs.Count > 0)
+				{
+					object[] got = Row("SELECT " + string.Join(", ", outs.Select(x => x.Name)));
+					for (int i = 0; i < outs.Count; i++)
+					{
+						outputs.Add(new KeyValuePair<Param, object>(outs[i], got[i]));
+					}
+				}
+			}
+			else
+			{
+				status = CallRoutine(proc, pars, outputs);
+			}
+			FlushDone(true);
+			w.Byte(0x79);
+			w.Int(status);
+			foreach (var o in outputs)
+			{
+				ReturnValue(pars.IndexOf(o.Key), o.Key, o.Value);
+			}
+			// Several RPCs may share a request (SqlDataAdapter.UpdateBatchSize): DONEPROC waits to know.
+			EndStatement(0xFE, 0, 0, 0);
+		}
+
+		object[] Row(string sql)
+		{
+			Program.Log("  -> " + sql);
+			using (var command = new MySqlCommand(sql, db))
+			using (MySqlDataReader reader = command.ExecuteReader())
+			{
+				reader.Read();
+				var values = new object[reader.FieldCount];
+				for (int i = 0; i < values.Length; i++)
+				{
+					values[i] = reader.IsDBNull(i) ? null : reader.GetValue(i);
+				}
+				return values;
+			}
+		}
+
+		/// <summary>A stored procedure called by name. A MariaDB FUNCTION's result becomes the return
+		/// status; a PROCEDURE is CALLed with user variables for its OUT and INOUT parameters, which are
+		/// selected back for the output parameters.</summary>
+		int CallRoutine(string proc, List<Param> pars, List<KeyValuePair<Param, object>> outputs)
+		{
+			string name = Sql.Lex(proc).Where(t => t.Kind == Kind.Word || t.Kind == Kind.Ident).Last().Name;
+			object type = Scalar("SELECT ROUTINE_TYPE FROM information_schema.routines WHERE ROUTINE_SCHEMA = database()"
+				+ " AND ROUTINE_NAME = " + Sql.Literal(name));
+			if (type == null)
+			{
+				throw new TdsError(2812, "Could not find stored procedure '" + proc + "'.");
+			}
+			var declared = new List<KeyValuePair<string, string>>();
+			using (var command = new MySqlCommand("SELECT PARAMETER_NAME, PARAMETER_MODE FROM information_schema.parameters"
+				+ " WHERE SPECIFIC_SCHEMA = database() AND SPECIFIC_NAME = " + Sql.Literal(name)
+				+ " AND ORDINAL_POSITION > 0 ORDER BY ORDINAL_POSITION", db))
+			using (MySqlDataReader reader = command.ExecuteReader())
+			{
+				while (reader.Read())
+				{
+					declared.Add(new KeyValuePair<string, string>(reader.GetString(0),
+						reader.IsDBNull(1) ? "IN" : reader.GetString(1)));
+				}
+			}
+			// Match the call's parameters to the routine's by name (without '@'), else by position.
+			var args = new Param[declared.Count];
+			for (int i = 0; i < pars.Count; i++)
+			{
+				string n = pars[i].Name.TrimStart('@');
+				int at = n == "" ? i : declared.FindIndex(d => d.Key.Equals(n, StringComparison.OrdinalIgnoreCase));
+				if (at < 0 && i < args.Length && declared.Count == pars.Count)
+				{
+					at = i;
+				}
+				if (at >= 0 && at < args.Length)
+				{
+					args[at] = pars[i];
+				}
+			}
+			if (fmtOnly)
+			{
+				return 0;
+			}
+			if (string.Equals((string)type, "FUNCTION", StringComparison.OrdinalIgnoreCase))
+			{
+				object v = Scalar("SELECT " + name + "(" + string.Join(", ", args.Select(a => Sql.Literal(a?.Value))) + ")");
+				lastCount = 1;
+				return v == null || v is DBNull ? 0 : Convert.ToInt32(v, CultureInfo.InvariantCulture);
+			}
+			var list = new List<string>();
+			var outs = new List<KeyValuePair<Param, string>>();
+			for (int i = 0; i < args.Length; i++)
+			{
+				string mode = declared[i].Value.ToUpperInvariant();
+				if (mode == "IN")
+				{
+					list.Add(Sql.Literal(args[i]?.Value));
+					continue;
+				}
+				string variable = "@__tds_p" + i;
+				Run("SET " + variable + " = " + (mode == "INOUT" ? Sql.Literal(args[i]?.Value) : "NULL"));
+				list.Add(variable);
+				if (args[i] != null && args[i].Output)
+				{
+					outs.Add(new KeyValuePair<Param, string>(args[i], variable));
+				}
+			}
+			Query("CALL " + name + "(" + string.Join(", ", list) + ")", 0xFF, Tds.CmdOther, false);
+			if (outs.Count > 0)
+			{
+				object[] got = Row("SELECT " + string.Join(", ", outs.Select(o => o.Value)));
+				for (int i = 0; i < outs.Count; i++)
+				{
+					outputs.Add(new KeyValuePair<Param, object>(outs[i].Key, got[i]));
+				}
+			}
+			return 0;
+		}
+
+		/// <summary>RETURNVALUE (0xAC) of an output parameter, typed as the client declared it.</summary>
+		void ReturnValue(int ordinal, Param p, object value)
+		{
+			var c = new Column { Flags = Tds.FlagNullable };
+			switch (p.Type)
+			{
+				case Tds.IntN:
+				case Tds.BitN:
+				case Tds.FltN:
+					c.Type = p.Type;
+					c.Size = p.Size;
+					break;
+				case Tds.Int1:
+				case Tds.Int2:
+				case Tds.Int4:
+				case Tds.Int8:
+					c.Type = Tds.IntN;
+					c.Size = p.Size;
+					break;
+				case Tds.DecimalN:
+				case Tds.NumericN:
+					c.Type = Tds.DecimalN;
+					c.Precision = p.Precision;
+					c.Scale = p.Scale;
+					break;
+				case Tds.DateTimN:
+				case Tds.DateTime2:
+				case Tds.Date:
+				case Tds.DateTime:
+					c.Type = Tds.DateTimN;
+					c.Size = 8;
+					break;
+				case Tds.BigVarBinary:
+				case Tds.BigBinary:
+				case Tds.Image:
+					c.Type = Tds.BigVarBinary;
+					c.Size = p.Size == 0xFFFF || p.Type == Tds.Image ? 0xFFFF : 8000;
+					if (value is string sv)
+					{
+						value = Encoding.UTF8.GetBytes(sv);
+					}
+					break;
+				default:
+					c.Type = Tds.NVarChar;
+					c.Size = p.Size == 0xFFFF || p.Type == Tds.NText || p.Type == Tds.Text ? 0xFFFF : 8000;
+					if (value != null && !(value is string))
+					{
+						value = value is byte[] b ? Encoding.UTF8.GetString(b)
+							: Convert.ToString(value, CultureInfo.InvariantCulture);
+					}
+					break;
+			}
+			if (c.Type == Tds.BitN && value is string bs)
+			{
+				value = bs != "0";
+			}
+			w.Byte(0xAC);
+			w.UShort(ordinal);
+			w.BVarChar(p.Name);
+			w.Byte(0x01);
+			w.Int(0);
+			w.UShort(c.Flags);
+			w.TypeInfo(c);
+			w.Value(c, value);
+		}
+
+		/// <summary>Reads a parameter: B_VARCHAR name, status, TYPE_INFO and value (2.2.6.6).</summary>
+		static Param ReadParam(TdsReader r)
+		{
+			var p = new Param();
+			p.Name = r.BVarChar();
+			p.Output = (r.Byte() & 0x01) != 0;
+			p.Type = r.Byte();
+			Encoding text = null;
+			switch (p.Type)
+			{
+				case Tds.Int1:
+				case Tds.Bit:
+					p.Size = 1;
+					break;
+				case Tds.Int2:
+					p.Size = 2;
+					break;
+				case Tds.Int4:
+				case Tds.DateTim4:
+				case Tds.Flt4:
+				case Tds.Money4:
+					p.Size = 4;
+					break;
+				case Tds.Int8:
+				case Tds.DateTime:
+				case Tds.Flt8:
+				case Tds.Money:
+					p.Size = 8;
+					break;
+				case Tds.IntN:
+				case Tds.BitN:
+				case Tds.FltN:
+				case Tds.MoneyN:
+				case Tds.DateTimN:
+				case Tds.Guid:
+					p.Size = r.Byte();
+					break;
+				case Tds.DecimalN:
+				case Tds.NumericN:
+					p.Size = r.Byte();
+					p.Precision = r.Byte();
+					p.Scale = r.Byte();
+					break;
+				case Tds.Date:
+					break;
+				case Tds.Time:
+				case Tds.DateTime2:
+				case Tds.DateTimeOffset:
+					p.Scale = r.Byte();
+					break;
+				case Tds.BigVarChar:
+				case Tds.BigChar:
+					p.Size = r.UShort();
+					text = CodePage(r.Bytes(5));
+					break;
+				case Tds.NVarChar:
+				case Tds.NChar:
+					p.Size = r.UShort();
+					r.Bytes(5);
+					text = Encoding.Unicode;
+					break;
+				case Tds.BigVarBinary:
+				case Tds.BigBinary:
+					p.Size = r.UShort();
+					break;
+				case Tds.Text:
+					p.Size = r.Int();
+					text = CodePage(r.Bytes(5));
+					break;
+				case Tds.NText:
+					p.Size = r.Int();
+					r.Bytes(5);
+					text = Encoding.Unicode;
+					break;
+				case Tds.Image:
+					p.Size = r.Int();
+					break;
+				case Tds.Xml:
+					if (r.Byte() != 0)
+					{
+						r.BVarChar();
+						r.BVarChar();
+						r.Chars(r.UShort());
+					}
+					p.Size = 0xFFFF;
+					text = Encoding.Unicode;
+					break;
+				default:
+					throw new NotSupportedException("parameter type 0x" + p.Type.ToString("X2"));
+			}
+			byte[] data = ReadValueBytes(r, p);
+			if (data == null)
+			{
+				p.Value = null;
+			}
+			else if (text != null)
+			{
+				p.Value = text.GetString(data);
+			}
+			else
+			{
+				p.Value = Decode(p, data);
+			}
+			return p;
+		}
+
+		/// <summary>A value's bytes (null for NULL), by the length rule of its type.</summary>
+		static byte[] ReadValueBytes(TdsReader r, Param p)
+		{
+			switch (p.Type)
+			{
+				case Tds.Int1:
+				case Tds.Bit:
+				case Tds.Int2:
+				case Tds.Int4:
+				case Tds.DateTim4:
+				case Tds.Flt4:
+				case Tds.Money4:
+				case Tds.Int8:
+				case Tds.DateTime:
+				case Tds.Flt8:
+				case Tds.Money:
+					return r.Bytes(p.Size);
+				case Tds.BigVarChar:
+				case Tds.BigChar:
+				case Tds.NVarChar:
+				case Tds.NChar:
+				case Tds.BigVarBinary:
+				case Tds.BigBinary:
+				case Tds.Xml:
+				{
+					if (p.Size == 0xFFFF)
+					{
+						return r.Plp();
+					}
+					int n = r.UShort();
+					return n == 0xFFFF ? null : r.Bytes(n);
+				}
+				case Tds.Text:
+				case Tds.NText:
+				case Tds.Image:
+				{
+					int n = r.Int();
+					return n == -1 ? null : r.Bytes(n);
+				}
+				default:
+				{
+					int n = r.Byte();
+					return n == 0 ? null : r.Bytes(n);
+				}
+			}
+		}
+
+		static object Decode(Param p, byte[] d)
+		{
+			switch (p.Type)
+			{
+				case Tds.Bit:
+				case Tds.BitN:
+					return d[0] != 0;
+				case Tds.Int1:
+				case Tds.Int2:
+				case Tds.Int4:
+				case Tds.Int8:
+				case Tds.IntN:
+					switch (d.Length)
+					{
+						case 1:
+							return d[0];
+						case 2:
+							return BitConverter.ToInt16(d, 0);
+						case 4:
+							return BitConverter.ToInt32(d, 0);
+						default:
+							return BitConverter.ToInt64(d, 0);
+					}
+				case Tds.Flt4:
+				case Tds.Flt8:
+				case Tds.FltN:
+					return d.Length == 4 ? BitConverter.ToSingle(d, 0) : BitConverter.ToDouble(d, 0);
+				case Tds.Money:
+				case Tds.Money4:
+				case Tds.MoneyN:
+				{
+					long units = d.Length == 4 ? BitConverter.ToInt32(d, 0)
+						: ((long)BitConverter.ToInt32(d, 0) << 32) | BitConverter.ToUInt32(d, 4);
+					return units / 10000m;
+				}
+				case Tds.DateTim4:
+				case Tds.DateTime:
+				case Tds.DateTimN:
+					if (d.Length == 4)
+					{
+						return new DateTime(1900, 1, 1).AddDays(BitConverter.ToUInt16(d, 0))
+							.AddMinutes(BitConverter.ToUInt16(d, 2));
+					}
+					return new DateTime(1900, 1, 1).AddDays(BitConverter.ToInt32(d, 0))
+						.AddTicks((long)Math.Round(BitConverter.ToUInt32(d, 4) * (TimeSpan.TicksPerSecond / 300.0)));
+				case Tds.DecimalN:
+				case Tds.NumericN:
+				{
+					var mag = new BigInteger(d.AsSpan(1), true);
+					decimal v = (decimal)mag;
+					for (int i = 0; i < p.Scale; i++)
+					{
+						v /= 10;
+					}
+					return d[0] == 0 ? -v : v;
+				}
+				case Tds.Guid:
+					return new Guid(d);
+				case Tds.BigVarBinary:
+				case Tds.BigBinary:
+				case Tds.Image:
+					return d;
+				case Tds.Date:
+					return DateOf(d, 0);
+				case Tds.Time:
+					return TimeOf(d, 0, d.Length, p.Scale);
+				case Tds.DateTime2:
+					return DateOf(d, d.Length - 3) + TimeOf(d, 0, d.Length - 3, p.Scale);
+				case Tds.DateTimeOffset:
+				{
+					DateTime utc = DateOf(d, d.Length - 5) + TimeOf(d, 0, d.Length - 5, p.Scale);
+					return utc.AddMinutes(BitConverter.ToInt16(d, d.Length - 2));
+				}
+				default:
+					throw new NotSupportedException("parameter type 0x" + p.Type.ToString("X2"));
+			}
+		}
+
+		static DateTime DateOf(byte[] d, int at)
+		{
+			return DateTime.MinValue.AddDays(d[at] | (d[at + 1] << 8) | (d[at + 2] << 16));
+		}
+
+		static TimeSpan TimeOf(byte[] d, int at, int length, int scale)
+		{
+			long units = 0;
+			for (int i = length - 1; i >= 0; i--)
+			{
+				units = (units << 8) | d[at + i];
+			}
+			for (int i = scale; i < 7; i++)
+			{
+				units *= 10;
+			}
+			return TimeSpan.FromTicks(units);
+		}
+
+		/// <summary>The encoding of varchar data in a collation: UTF-8 when flagged, else code page 1252,
+		/// that of the collation this server tells the client.</summary>
+		static Encoding CodePage(byte[] collation)
+		{
+			return (collation[3] & 0x04) != 0 ? Encoding.UTF8 : Encoding.GetEncoding(1252);
+		}
+	}
+
+	/// <summary>An error of the stand-in's own, with its SQL Server error number.</summary>
+	class TdsError : Exception
+	{
+		public readonly int Number;
+
+		public TdsError(int number, string message)
+			: base(message)
+		{
+			Number = number;
+		}
+	}
+}

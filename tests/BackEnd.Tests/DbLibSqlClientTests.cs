@@ -1,0 +1,289 @@
+using System;
+using System.Data;
+using System.IO;
+using DbLib;
+using DbLib.DbXml;
+using DbLib.Importing;
+using DbLib.Scripting;
+using Xunit;
+
+namespace BackEnd.Tests
+{
+	/// <summary>DbLib jobs 1 to 5, 7, 9 and 11 on SqlClient, through the SQL Server stand-in.</summary>
+	public class DbLibSqlClientTests : IClassFixture<DbLibSqlClientTests.Database>
+	{
+		public class Database
+		{
+			public Database()
+			{
+				TestServers.NewSqlDatabase("dblib_sql",
+					"CREATE TABLE goods (id int AUTO_INCREMENT PRIMARY KEY, code varchar(10) NOT NULL, name nvarchar(20) NULL, price decimal(10,2) NULL, made datetime NULL)",
+					"INSERT INTO goods (code, name, price) VALUES ('A','x',1),('B','x',2),('C','y',3),('D','y',4),('E','z',5),('F','z',6),('G','w',7)",
+					"CREATE VIEW cheap AS SELECT code FROM goods WHERE price < 3",
+					"CREATE TABLE log (id int AUTO_INCREMENT PRIMARY KEY, msg nvarchar(50) NULL)",
+					"CREATE TABLE tx (msg nvarchar(50) NULL)",
+					"CREATE TABLE stock (code varchar(10) PRIMARY KEY, qty int NULL)",
+					"CREATE TABLE script (n int NULL)",
+					"CREATE PROCEDURE count_from (IN p_min int, OUT p_total int) SELECT COUNT(*) INTO p_total FROM goods WHERE price >= p_min",
+					"CREATE PROCEDURE codes_from (IN p_min int) SELECT code FROM goods WHERE price >= p_min ORDER BY code",
+					"CREATE PROCEDURE clear_tx () DELETE FROM tx");
+			}
+		}
+
+		static DbOperation Open()
+		{
+			return new DbFactory(new ServerInfo(TestServers.TdsServer, "dblib_sql", "sa", "backend"), DbSysType.SQLCLIENT).Create();
+		}
+
+		static string Column(DataTable tb)
+		{
+			string[] values = new string[tb.Rows.Count];
+			for (int i = 0; i < values.Length; i++)
+			{
+				values[i] = tb.Rows[i][0].ToString();
+			}
+			return string.Join(",", values);
+		}
+
+		[Fact]
+		public void ConnectsOpensClosesAndClones()
+		{
+			using (DbOperation db = Open())
+			{
+				Assert.True(db.TryConnect());
+				Assert.True(db.IsOpen);
+				DbOperation copy = db.Clone();
+				Assert.False(copy.IsOpen);
+				Assert.Equal(7, copy.GetDataCount("goods", ""));
+				db.Close();
+				Assert.False(db.IsOpen);
+			}
+			DbOperation byString = new DbFactory().CreateDB(TestServers.SqlClient("dblib_sql"), DbSysType.SQLCLIENT);
+			Assert.Equal(DbSysType.SQLCLIENT, byString.DbSystemType);
+			Assert.True(byString.DataIsExist("goods", "WHERE code='A'"));
+		}
+
+		[Fact]
+		public void DefaultConnectionIsThisMachinesSqlServer()
+		{
+			DbOperation db = new DbFactory().Create();
+			Assert.True(db.TryConnect(), db.Error);
+			Assert.Equal(1, Convert.ToInt32(db.GetOneValue("SELECT 1")));
+		}
+
+		[Fact]
+		public void TryConnectFailsWithAnErrorWhereNothingListensOrTheLoginIsWrong()
+		{
+			DbOperation nowhere = new DbFactory(new ServerInfo("127.0.0.1,1", "dblib_sql", "sa", "backend"), DbSysType.SQLCLIENT).Create();
+			Assert.False(nowhere.TryConnect());
+			Assert.False(string.IsNullOrEmpty(nowhere.Error));
+			DbOperation wrong = new DbFactory(new ServerInfo(TestServers.TdsServer, "dblib_sql", "sa", "wrong"), DbSysType.SQLCLIENT).Create();
+			Assert.False(wrong.TryConnect());
+			Assert.Contains("sa", wrong.Error);
+		}
+
+		[Fact]
+		public void RunsStatementsWithParametersAndJumpsAutoIncrement()
+		{
+			DbOperation db = Open();
+			Assert.Equal(1, db.InsertToTable("log", new ParameterItem[] { new ParameterItem("msg", "one") }));
+			Assert.Equal(1, db.Execute("INSERT INTO log (msg) VALUES (@p1)", new object[] { "two" }));
+			TableField id = new TableField("id", null, FieldType.INT, 4);
+			id.IsKey = true;
+			id.IsAutoIncrement = true;
+			string insert = db.CommandBuilder.GetInsertCommand("log", new TableField[] { id, new TableField("msg") });
+			Assert.Equal(1, db.Insert(insert, new ParameterItem[] { new ParameterItem(id, 99), new ParameterItem("msg", "three") }));
+			Assert.Equal(0, db.GetDataCount("log", "WHERE id = 99"));
+			Assert.Equal(1, db.Update(db.CommandBuilder.GetUpdateCommand("log", "msg", "msg"), new ParameterItem[] { new ParameterItem("msg", "TWO") }, new ParameterItem[] { new ParameterItem("msg", "two") }));
+			Assert.Equal(1, db.Delete(db.CommandBuilder.GetDeleteCommand("log", "msg"), new ParameterItem[] { new ParameterItem("msg", "one") }));
+			Assert.Equal(1, db.Delete("log", "WHERE msg = 'three'"));
+			Assert.Equal("TWO", db.GetOneValue("SELECT msg FROM log"));
+			Assert.Equal(1, db.Execute("DELETE FROM log"));
+		}
+
+		[Fact]
+		public void ProceduresReturnOutputParametersAndResults()
+		{
+			DbOperation db = Open();
+			ParameterItem total = new ParameterItem(new TableField("p_total", null, FieldType.INT, 4));
+			total.Direction = ParameterDirection.Output;
+			db.ExecuteProcedure("count_from", new ParameterItem[] { new ParameterItem(new TableField("p_min", null, FieldType.INT, 4), 5), total });
+			Assert.Equal(3, Convert.ToInt32(total.Value));
+			DataSet ds = db.GetDataWithProcedure("codes_from", new ParameterItem[] { new ParameterItem(new TableField("p_min", null, FieldType.INT, 4), 6) });
+			Assert.Equal("F,G", Column(ds.Tables[0]));
+			db.Execute("INSERT INTO tx (msg) VALUES ('x')");
+			db.ExecuteProcedure("clear_tx");
+			Assert.Equal(0, db.GetDataCount("tx", ""));
+		}
+
+		[Fact]
+		public void QueriesCountAndReadValues()
+		{
+			DbOperation db = Open();
+			Assert.Equal(7, db.GetDataCount("goods", ""));
+			Assert.Equal(2, db.GetDataCount("SELECT * FROM goods WHERE price > 5 ORDER BY code"));
+			Assert.False(db.DataIsExist("goods", "WHERE code = 'Z'"));
+			Assert.Null(db.QueryData("SELECT * FROM goods WHERE code = 'Z'"));
+			Assert.Equal(1, db.QueryData("SELECT * FROM goods WHERE code = 'A'").Tables[0].Rows.Count);
+			Assert.Equal(3m, db.GetOneValue("SELECT price FROM goods WHERE code = 'C'"));
+			Assert.Equal("A,B,C", Column(db.GetData("SELECT code FROM goods WHERE price < 4 ORDER BY code").Tables[0]));
+			Assert.Equal(3, db.GetData("goods", "WHERE price < 4", "ORDER BY code").Tables[0].Rows.Count);
+			Assert.Equal("C", Column(db.GetData("goods", "code", "WHERE price = 3", "").Tables[0]));
+			Assert.Equal("D", Column(db.GetData("SELECT code FROM goods WHERE code = @p1", new ParameterItem[] { new ParameterItem("code", "D") }).Tables[0]));
+			DataView groups = db.GetDataByGroup("goods", "name", "").Tables[0].DefaultView;
+			groups.Sort = "name";
+			Assert.Equal("w,x,y,z", Column(groups.ToTable()));
+			Assert.Equal("z", Column(db.GetDataByGroup("goods", "name", "name", "WHERE price > 4", "HAVING COUNT(*) > 1").Tables[0]));
+			using (IDataReader r = db.GetDataReader("goods", "code", "WHERE price > 6", ""))
+			{
+				Assert.True(r.Read());
+				Assert.Equal("G", r.GetString(0));
+			}
+			using (IDataReader r = db.GetDataReader("SELECT name FROM goods WHERE code = @p1", new ParameterItem[] { new ParameterItem("code", "E") }))
+			{
+				Assert.True(r.Read());
+				Assert.Equal("z", r[0]);
+			}
+		}
+
+		[Fact]
+		public void PagesAreFirstMiddleLastAndClampedPastTheEnd()
+		{
+			DbOperation db = Open();
+			int index = 1, pageCount = 0;
+			Assert.Equal("A,B,C", Column(db.GetPageData("goods", "code", "", "ORDER BY code", 3, ref index, ref pageCount).Tables[0]));
+			Assert.Equal(3, pageCount);
+			index = 2;
+			Assert.Equal("D,E,F", Column(db.GetPageData("goods", "code", "", "ORDER BY code", 3, ref index, ref pageCount).Tables[0]));
+			index = 3;
+			Assert.Equal("G", Column(db.GetPageData("goods", "code", "", "ORDER BY code", 3, ref index, ref pageCount).Tables[0]));
+			index = 9;
+			Assert.Equal("G", Column(db.GetPageData("goods", "code", "", "ORDER BY code", 3, ref index, ref pageCount).Tables[0]));
+			Assert.Equal(3, index);
+			Assert.Equal(3, db.GetPageCount("goods", "", 3));
+			Assert.Equal(2, db.GetPageCount("SELECT code FROM goods WHERE price > 3", 3));
+		}
+
+		[Fact]
+		public void PagesBySortKeySqlGroupAndReader()
+		{
+			DbOperation db = Open();
+			int index = 2, pageCount = 0;
+			Assert.Equal("D,E,F", Column(db.GetPageDataBySortKey("goods", "code", "", 3, ref index, ref pageCount, "code", "ASC").Tables[0]));
+			index = 2;
+			Assert.Equal("D,C,B", Column(db.GetPageDataBySortKey("goods", "code", "", 3, ref index, ref pageCount, "code", "DESC").Tables[0]));
+			index = 2;
+			using (IDataReader r = db.GetPageDataReaderBySortKey("goods", "code", "WHERE price > 1", 2, ref index, ref pageCount, "code", "ASC"))
+			{
+				Assert.Equal("D,E", Column(Load(r)));
+			}
+			index = 2;
+			using (IDataReader r = db.GetPageDataReader("goods", "code", "", "ORDER BY code", 3, ref index, ref pageCount))
+			{
+				Assert.Equal("D,E,F", Column(Load(r)));
+			}
+			index = 2;
+			Assert.Equal("C,D", Column(db.GetPageDataBySql("SELECT code FROM goods ORDER BY code", 2, ref index, ref pageCount).Tables[0]));
+			index = 2;
+			Assert.Equal("y,z", Column(db.GetPageDataByGroup("goods", "name", "name", "", "ORDER BY name", 2, ref index, ref pageCount).Tables[0]));
+			Assert.Throws<Exception>(() => db.GetPageDataBySortKey("goods", "code", "", 3, ref index, ref pageCount, "", "ASC"));
+		}
+
+		static DataTable Load(IDataReader r)
+		{
+			DataTable tb = new DataTable();
+			tb.Load(r);
+			return tb;
+		}
+
+		[Fact]
+		public void TransactionsCommitAndRollBack()
+		{
+			DbOperation db = Open();
+			db.BeginTransaction();
+			Assert.True(db.IsTransaction);
+			db.ExecuteTransaction("INSERT INTO tx (msg) VALUES ('lost')");
+			db.Rollback();
+			Assert.False(db.IsTransaction);
+			db.BeginTransaction();
+			db.ExecuteTransaction("INSERT INTO tx (msg) VALUES (@p1)", new ParameterItem[] { new ParameterItem("msg", "kept") });
+			db.Comit();
+			Assert.Equal("kept", Column(Open().GetData("SELECT msg FROM tx").Tables[0]));
+			Open().Execute("DELETE FROM tx");
+		}
+
+		[Fact]
+		public void ReadsTableStructures()
+		{
+			DbOperation db = Open();
+			TableField[] f = db.ExternFunction.GetTableFields("goods");
+			Assert.Equal("ID,CODE,NAME,PRICE,MADE", string.Join(",", Array.ConvertAll(f, x => x.EName)));
+			Assert.True(f[0].IsKey && f[0].IsAutoIncrement && !f[0].IsNullable);
+			Assert.False(f[1].IsKey || f[1].IsNullable);
+			Assert.Equal(10, f[1].Len);
+			Assert.True(f[2].IsNullable);
+			Assert.Equal(FieldType.DECIMAL, f[3].FieldType);
+			Assert.Equal(2, f[3].Digits);
+			Assert.Equal(FieldType.DATETIME, f[4].FieldType);
+			Assert.Contains("goods", db.ExternFunction.GetTableList());
+			Assert.DoesNotContain("cheap", db.ExternFunction.GetTableList());
+			Assert.Equal(new string[] { "cheap" }, db.ExternFunction.GetViewList());
+			Assert.True(db.ExternFunction.TableIsExist("stock"));
+			Assert.False(db.ExternFunction.TableIsExist("nothing"));
+			Assert.Equal("ID", db.ExternFunction.GetPrimaryKeys("goods")[0].EName);
+			Assert.Equal(4, db.ExternFunction.GetItemList("goods", "name").Length);
+			Assert.Null(db.ExternFunction.GetTableFields("nothing"));
+			Assert.False(string.IsNullOrEmpty(db.ExternFunction.Error));
+			TableFieldManager m = new TableFieldManager(db);
+			m.LoadFields("stock");
+			Assert.Equal(2, m.Fields.Length);
+		}
+
+		[Fact]
+		public void ImportsRowsByUpdateInsertAndDataFile()
+		{
+			DbOperation db = Open();
+			SqlCommandAdapter apd = db.CreateCommandApater();
+			apd.LoadFields("stock", db.ExternFunction.GetTableFields("stock"));
+			apd.SetFieldNewValue("code", "X");
+			apd.SetFieldNewValue(1, 5);
+			Assert.Equal(0, apd.ExecuteUpdate(false));
+			Assert.Equal(1, apd.ExecuteUpdate(true));
+			apd.ResetFieldsValue();
+			apd.SetFieldNewValue("CODE", "X");
+			apd.SetFieldNewValue("qty", 6);
+			Assert.Equal(1, apd.ExecuteUpdate(false));
+
+			DataTable tb = new DataTable();
+			tb.Columns.Add("code");
+			tb.Columns.Add("qty", typeof(int));
+			tb.Rows.Add("X", 7);
+			tb.Rows.Add("Y", 1);
+			TableImport import = new TableImport(apd);
+			import.ImportAsUpdate(tb, true, null);
+			tb.Clear();
+			tb.Rows.Add("Z", 2);
+			import.ImportAsInsert(tb, new ParameterItem[] { new ParameterItem("qty", 9) });
+
+			string file = Path.GetTempFileName();
+			File.WriteAllText(file, "<DbFile><Table Name=\"stock\" Sql=\"select * from stock\"><D><K>CODE,,0,10,0,0,1,0,0</K><K>QTY,,1,4,0,0,0,1,0</K></D>"
+				+ "<R><V>Y</V><V>4</V></R><R><V>W</V><V Null=\"1\"/></R></Table></DbFile>");
+			import.ImportDataTable(new DbFileMaker(file), null);
+			File.Delete(file);
+			Assert.Equal("W:,X:7,Y:4,Z:9", Column(db.GetData("SELECT CONCAT(code, ':', COALESCE(qty, '')) FROM stock ORDER BY code").Tables[0]));
+			Assert.Throws<Exception>(() => new TableImport(db.CreateCommandApater()).ImportAsInsert(tb, null));
+		}
+
+		[Fact]
+		public void ScriptsRunInOneTransaction()
+		{
+			DbOperation db = Open();
+			ScripExecuter ex = new ScripExecuter(db);
+			ex.Replacer = new StringReplace("$T", "script");
+			Assert.True(ex.Execute(new MSSqlScriptParser().Parse("INSERT INTO $T (n) VALUES (1)\nGO\nINSERT INTO $T (n) VALUES (2)")));
+			Assert.False(ex.Execute(new string[] { "INSERT INTO script (n) VALUES (3)", "INSERT INTO missing (n) VALUES (4)" }));
+			Assert.False(string.IsNullOrEmpty(ex.Error));
+			Assert.Equal("1,2", Column(Open().GetData("SELECT n FROM script ORDER BY n").Tables[0]));
+		}
+	}
+}
