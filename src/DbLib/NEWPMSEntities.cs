@@ -67,6 +67,26 @@ namespace dblib
         private ObjectSet<vPOS_ecrdat> _vPOS_ecrdat;
         #endregion
         #region 建構函式
+        /// <summary>
+        /// Mono's System.Data.Entity carries none of its schema (.xsd) and SqlClient provider manifest
+        /// resources; this library embeds them under the same names (DbLib/EdmResources) and hands
+        /// them out when the runtime asks for a missing one. On .NET Framework the event never fires.
+        /// </summary>
+        static NEWPMSEntities()
+        {
+            AppDomain.CurrentDomain.ResourceResolve += ResolveEdmResource;
+        }
+
+        private static System.Reflection.Assembly ResolveEdmResource(object sender, ResolveEventArgs args)
+        {
+            System.Reflection.Assembly own = typeof(NEWPMSEntities).Assembly;
+            if (args.Name.StartsWith("System.Data.Resources.", StringComparison.Ordinal) && Array.IndexOf(own.GetManifestResourceNames(), args.Name) >= 0)
+            {
+                return own;
+            }
+            return null;
+        }
+
         public NEWPMSEntities():
                 base("name=NEWPMSEntities", "NEWPMSEntities")
         {
