@@ -50,6 +50,38 @@ namespace BackEnd.Tests
 		}
 
 		[Fact]
+		public void TableFieldManagerLoadsFindsAddsAndRemovesFields()
+		{
+			TableFieldManager m = new TableFieldManager(null);
+			m.LoadFieldsFromString("id,name");
+			Assert.Equal(1, m.IndexOf("NAME"));
+			Assert.Equal("ID", m.GetTableField("id").EName);
+			Assert.Null(m.GetTableField("none"));
+			TableField again = m.CreateField("Name", true);
+			Assert.Equal(2, m.Fields.Length);
+			Assert.NotSame(again, m.GetTableField("name"));
+			TableField price = m.CreateField("price", FieldType.DECIMAL, 9, true);
+			Assert.Equal(3, m.Fields.Length);
+			Assert.Null(m.RemoveAt(5));
+			Assert.Equal("ID", m.RemoveAt(0).EName);
+			m.RemoveField(price);
+			Assert.Equal("NAME", m.Fields[0].ToString());
+			Assert.Throws<Exception>(() => m.LoadFields("t"));
+			m.LoadFields(new TableField[] { price, price });
+			Assert.Equal(2, m.Fields.Length);
+			m.LoadFields((TableField[])null);
+			Assert.Empty(m.Fields);
+
+			TableField id = new TableField("id", null, FieldType.INT, 4);
+			id.IsKey = true;
+			id.IsAutoIncrement = true;
+			TableField[] fields = { id, price, new TableField("note") };
+			Assert.Equal(new TableField[] { id, price }, DbExternFunction.ParsePrimKeys(fields));
+			DataTable shown = DbExternFunction.FieldsConverToTable(fields);
+			Assert.Equal(new object[] { "ID", "", "INT", "4", "", "", "1", "", "1" }, shown.Rows[0].ItemArray);
+		}
+
+		[Fact]
 		public void SqlXmlBuilderWritesRowsAndFields()
 		{
 			SqlXmlBuilder b = new SqlXmlBuilder();
