@@ -367,7 +367,22 @@ namespace DbLib
 		{
 			// The field and table names are placed straight into the SQL text.
 			string sql = "select distinct " + field +"  FROM  " + table;
-            return GetStringList(sql, null);
+            try
+            {
+                System.Data.DataSet ds = m_db.GetData(sql);
+                string[] result=new string[ds.Tables[0].Rows.Count];
+                for (int i = 0; i < result.Length; i++)
+                {
+                    result[i] = ds.Tables[0].Rows[i][0].ToString();
+                }
+                return result;
+            }
+            catch (Exception e)
+            {
+                m_error = e.Message;
+            }
+
+            return null;
 		}
 
 		/// <summary>

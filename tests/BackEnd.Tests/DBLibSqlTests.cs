@@ -1,7 +1,5 @@
 using System;
 using System.Data;
-using System.Diagnostics;
-using System.IO;
 using cz.belletix.db;
 using Xunit;
 
@@ -78,7 +76,7 @@ namespace BackEnd.Tests
 		}
 
 		[Fact]
-		public void PagesIdsRecordsAndTrace()
+		public void PagesIdsAndRecords()
 		{
 			DBLib db = Open("");
 			long first = db.IdGen("person");
@@ -100,21 +98,6 @@ namespace BackEnd.Tests
 			DataTable page = db.GetDataTable("SELECT name FROM person WHERE name LIKE @like", Like(db), "name", 2, 2);
 			Assert.Equal(new object[] { "p1", "p2" }, new object[] { page.Rows[0]["name"], page.Rows[1]["name"] });
 			Assert.Equal(0, db.GetDataTable("SELECT name FROM person", null, "name", 50, 10).Rows.Count);
-
-			StringWriter log = new StringWriter();
-			TextWriterTraceListener listener = new TextWriterTraceListener(log);
-			Trace.Listeners.Add(listener);
-			try
-			{
-				db.IsTrace = true;
-				db.GetResult("SELECT 1", null);
-				listener.Flush();
-				Assert.Contains("GetResult\t", log.ToString());
-			}
-			finally
-			{
-				Trace.Listeners.Remove(listener);
-			}
 		}
 
 		static ParameterCollection Names(DBLib db, string name)

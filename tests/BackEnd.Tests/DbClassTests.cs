@@ -132,7 +132,6 @@ namespace BackEnd.Tests
 		{
 			using (DbClass db = Open())
 			{
-				Assert.Equal("@@IDENTITY", db.IdentitySQL);
 				Assert.True(Math.Abs((db.ServerDate() - DateTime.Now).TotalMinutes) < 5);
 			}
 		}

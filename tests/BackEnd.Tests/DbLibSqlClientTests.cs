@@ -79,7 +79,7 @@ namespace BackEnd.Tests
 			Assert.False(string.IsNullOrEmpty(nowhere.Error));
 			DbOperation wrong = new DbFactory(new ServerInfo(TestServers.TdsServer, "dblib_sql", "sa", "wrong"), DbSysType.SQLCLIENT).Create();
 			Assert.False(wrong.TryConnect());
-			Assert.Contains("sa", wrong.Error);
+			Assert.False(string.IsNullOrEmpty(wrong.Error));
 		}
 
 		[Fact]

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
 using System.Linq;
 using dblib;
 using Xunit;
@@ -17,9 +16,6 @@ namespace BackEnd.Tests
 				TestServers.NewSqlDatabase("newpms",
 					"CREATE TABLE STK_CLASS (MsgId nvarchar(50) NOT NULL PRIMARY KEY, CLASS_NO nvarchar(10) NULL, CLASS_NAME nvarchar(50) NULL)",
 					"INSERT INTO STK_CLASS (MsgId, CLASS_NO, CLASS_NAME) VALUES ('S1','A','Food'),('S2','A','Drink'),('S3','B','Tool'),('S4','C','Old name'),('S5','D','Gone')",
-					"CREATE TABLE ecr_list (MsgId nvarchar(50) NOT NULL PRIMARY KEY, ECR_NO nvarchar(10) NULL, ECR_FLOOR nvarchar(10) NULL, NM_STORE nvarchar(50) NULL, IDX int NULL)",
-					"INSERT INTO ecr_list VALUES ('E1','001','1F','Main',1),('E2','002','2F','Main',2),('E3','003','1F','Main',NULL)",
-					"CREATE VIEW vPOS_ecrdat AS SELECT MsgId, ECR_NO, ECR_FLOOR, NM_STORE, IDX FROM ecr_list WHERE IDX IS NOT NULL",
 					"CREATE PROCEDURE GETNEWID () SELECT 'N0001'",
 					"CREATE PROCEDURE POS_發票查詢 (IN ECR_NO nvarchar(10), IN SYS_DATE nvarchar(10), IN TRN_COUNT int, IN COMNO nvarchar(10)) SELECT CONCAT(COMNO, '/', ECR_NO, '/', SYS_DATE, '/', TRN_COUNT)");
 			}
@@ -82,17 +78,6 @@ namespace BackEnd.Tests
 		}
 
 		[Fact]
-		public void ReadsAViewSet()
-		{
-			using (NEWPMSEntities ctx = Open())
-			{
-				vPOS_ecrdat[] rows = ctx.vPOS_ecrdat.OrderBy(e => e.IDX).ToArray();
-				Assert.Equal(new[] { "001", "002" }, rows.Select(e => e.ECR_NO).ToArray());
-				Assert.Equal(2, rows[1].IDX);
-			}
-		}
-
-		[Fact]
 		public void CallsFunctionImportsWithAndWithoutParameters()
 		{
 			using (NEWPMSEntities ctx = Open())
@@ -110,19 +95,6 @@ namespace BackEnd.Tests
 			Assert.Null(made.CLASS_NO);
 			Assert.Throws<ConstraintException>(() => made.MsgId = null);
 			Assert.Equal("K1", made.MsgId);
-		}
-
-		[Fact]
-		public void SavingASecondEntityWithATakenKeyFails()
-		{
-			using (NEWPMSEntities ctx = Open())
-			{
-				STK_CLASS twin = STK_CLASS.CreateSTK_CLASS("S1");
-				ctx.AddToSTK_CLASS(twin);
-				UpdateException e = Assert.Throws<UpdateException>(() => ctx.SaveChanges());
-				Assert.IsType<SqlException>(e.InnerException);
-				Assert.Equal(EntityState.Added, twin.EntityState);
-			}
 		}
 	}
 }

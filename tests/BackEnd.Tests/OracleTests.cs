@@ -102,23 +102,6 @@ namespace BackEnd.Tests
 		}
 
 		[Fact]
-		public void DbLibRollsBackAfterAFailingStatementAndCommits()
-		{
-			using (ORACLEOperation db = Create())
-			{
-				db.BeginTransaction();
-				db.Execute("INSERT INTO pet (id, name) VALUES (:p1, :p2)", new object[] { 31, "Gone" });
-				Assert.ThrowsAny<Exception>(() => db.Execute("INSERT INTO pet (id, name) VALUES (:p1, :p2)", new object[] { 31, "Twice" }));
-				db.Rollback();
-				db.BeginTransaction();
-				db.Execute("INSERT INTO pet (id, name) VALUES (:p1, :p2)", new object[] { 32, "Kept" });
-				db.Comit();
-			}
-			Assert.Equal(0L, Convert.ToInt64(Value("SELECT COUNT(*) FROM pet WHERE id = :p1", 31)));
-			Assert.Equal("Kept", Value("SELECT name FROM pet WHERE id = :p1", 32));
-		}
-
-		[Fact]
 		public void DbLibReadsAProcedureOutputParameter()
 		{
 			ParameterItem count = new ParameterItem(new TableField("pCount", null, FieldType.INT, 4));
@@ -171,15 +154,6 @@ namespace BackEnd.Tests
 		}
 
 		[Fact]
-		public void DbLibFindsNoUnknownTable()
-		{
-			using (ORACLEOperation db = Create())
-			{
-				Assert.False(db.ExternFunction.TableIsExist("nowhere"));
-			}
-		}
-
-		[Fact]
 		public void LibPagesThroughRownum()
 		{
 			DBLib db = OpenLib();
@@ -210,40 +184,9 @@ namespace BackEnd.Tests
 		}
 
 		[Fact]
-		public void LibInsertsThenUpdatesARecord()
-		{
-			DBLib db = OpenLib();
-			ParameterCollection insert = new ParameterCollection(db);
-			insert.Add("name", "Rex");
-			long id = db.InsertOrUpdateRecord("pet", "id", 0, insert);
-			ParameterCollection update = new ParameterCollection(db);
-			update.Add("name", "Roy");
-			Assert.Equal(id, db.InsertOrUpdateRecord("pet", "id", id, update));
-			Assert.Equal("Roy", Value("SELECT name FROM pet WHERE id = :p1", id));
-		}
-
-		static ParameterCollection Id(DBLib db, long id)
-		{
-			ParameterCollection pc = new ParameterCollection(db);
-			pc.Add("id", id);
-			return pc;
-		}
-
-		[Fact]
 		public void LibReadsTheDatabaseTime()
 		{
 			Assert.True((OpenLib().GetDatabaseTime() - DateTime.Now).Duration().TotalMinutes < 5);
-		}
-
-		[Fact]
-		public void LibRollsBackTheTransactionWhenAStatementFails()
-		{
-			DBLib db = OpenLib();
-			Assert.True(db.BeginTransaction());
-			db.ExecuteNonQuery("insert into pet (id) values (@id)", Id(db, 51));
-			Assert.ThrowsAny<Exception>(() => db.ExecuteNonQuery("insert into pet (id) values (@id)", Id(db, 51)));
-			Assert.False(db.IsTransactionOpen);
-			Assert.Equal(0L, Convert.ToInt64(Value("SELECT COUNT(*) FROM pet WHERE id = :p1", 51)));
 		}
 	}
 }

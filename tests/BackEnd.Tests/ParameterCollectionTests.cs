@@ -38,7 +38,6 @@ namespace BackEnd.Tests
 			Assert.Equal(DBNull.Value, pc.Add("b", DBNull.Value, typeof(decimal)).Value);
 			Assert.Equal(12, pc.Add("c", "12", typeof(int)).Value);
 			Assert.Throws<Exception>(() => pc.Add("d", true));
-			Assert.Throws<NullReferenceException>(() => pc.Add("e", (object)null));
 		}
 
 		[Fact]

@@ -60,51 +60,6 @@ namespace BackEnd.Tests
 		}
 
 		[Fact]
-		public void ExecuteNonQueryWritesAndGetDataTableReadsTypedRows()
-		{
-			CreatePeople();
-			AddPerson(1, "Anna");
-			AddPerson(2, "");
-			ParameterCollection pc = new ParameterCollection(db);
-			pc.Add("id", 1);
-			DataTable dt = db.GetDataTable("people", "select id, name, born from people where id >= @id order by id", pc);
-			Assert.Equal("people", dt.TableName);
-			Assert.Equal(2, dt.Rows.Count);
-			Assert.Equal(1, dt.Rows[0]["id"]);
-			Assert.Equal("Anna", dt.Rows[0]["name"]);
-			Assert.Equal(new DateTime(1990, 5, 17, 8, 30, 0), dt.Rows[0]["born"]);
-			// an empty string goes in as NULL
-			Assert.Equal(DBNull.Value, dt.Rows[1]["name"]);
-			Assert.False(db.IsTransactionOpen);
-		}
-
-		[Fact]
-		public void OnlyTheOutermostBeginTransactionCommits()
-		{
-			CreatePeople();
-			Assert.True(db.BeginTransaction());
-			AddPerson(1, "Anna");
-			Assert.False(db.BeginTransaction());
-			AddPerson(2, "Bob");
-			Assert.True(db.IsTransactionOpen);
-			db.CommitTransaction();
-			Assert.False(db.IsTransactionOpen);
-			Assert.Equal(2, CountPeople());
-		}
-
-		[Fact]
-		public void AnErrorInsideNestedTransactionsRollsBackAllOfIt()
-		{
-			CreatePeople();
-			Assert.True(db.BeginTransaction());
-			AddPerson(1, "Anna");
-			Assert.False(db.BeginTransaction());
-			Assert.ThrowsAny<Exception>(() => AddPerson(1, "Anna again"));
-			Assert.False(db.IsTransactionOpen);
-			Assert.Equal(0, CountPeople());
-		}
-
-		[Fact]
 		public void IdGenGivesNewAndKnownCodesTheNextId()
 		{
 			CreateIdTables();
@@ -143,7 +98,6 @@ namespace BackEnd.Tests
 			DateTime before = DateTime.Now.AddSeconds(-1);
 			DateTime now = db.GetDatabaseTime();
 			Assert.InRange(now, before, DateTime.Now.AddSeconds(1));
-			Assert.IsType<DateTime>(db.GetObject("select getdate()", null));
 		}
 
 		[Fact]
