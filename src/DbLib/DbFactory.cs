@@ -62,8 +62,7 @@ namespace DbLib
 						oraOp.LoginName=m_server.UserName;
 					return oraOp;
 				default:
-					// Unlike Create, any non SQL Server, non Oracle type is tagged as OLEDB here.
-					return new OLEDBOperation(connectString,DbSysType.OLEDB);
+					return new OLEDBOperation(connectString,dbType);
 			}
 		}
 

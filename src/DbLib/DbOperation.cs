@@ -299,7 +299,7 @@ namespace DbLib
 		{
 			TableField[] fields = SqlCommandAdapter.ParseKeyArray(pars);
 			string sql = this.CommandBuilder.GetInsertCommand(table, fields);
-			return this.Execute(sql, pars);
+			return this.Insert(sql, pars);
 		}
 
 		/// <remarks>
@@ -836,7 +836,7 @@ namespace DbLib
 		public int GetDataCount(string table, string term)
 		{
 			string sql = "SELECT COUNT(*) FROM " + table + " " + term;
-			return (int)this.GetOneValue(sql);
+			return System.Convert.ToInt32(this.GetOneValue(sql));
 		}
 		public int GetDataCount(string sql)
 		{
@@ -847,11 +847,11 @@ namespace DbLib
 				sql = sql.Substring(0, index - 1);
 			}
 			index = sql.IndexOf("COUNT(");
-			if (index == -1)
+			if (index == -1 || sql.IndexOf("GROUP BY") != -1)
 			{
 				sql = "select count(*) from (" + sql + ") as ___a";
 			}
-			return (int)this.GetOneValue(sql);
+			return System.Convert.ToInt32(this.GetOneValue(sql));
 		}
 
 		public SqlCommandAdapter CreateCommandApater()
@@ -861,7 +861,7 @@ namespace DbLib
 		public bool DataIsExist(string table, string strTerm)
 		{
 			string sql = "select count(*) from " + table + " " + strTerm;
-			return (int)this.GetOneValue(sql) > 0;
+			return System.Convert.ToInt32(this.GetOneValue(sql)) > 0;
 
 		}
 		#endregion
@@ -928,14 +928,12 @@ namespace DbLib
                 dtable.Columns.Add(col);
             }
 		    
-			bool ext = index > pageCount;
-
 			pageCount = (int)rowCount / pageSize ;
 			if(rowCount % pageSize != 0)
 			{
 				pageCount += 1;
 			}
-			if (ext)
+			if (index > pageCount)
 			{
 				index = pageCount;
 			}

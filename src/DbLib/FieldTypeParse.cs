@@ -6,8 +6,7 @@ namespace DbLib
 	public class FieldTypeParse
 	{
 		/// <summary>
-		/// Returns a Chinese display name for a field type; INT64 and UNKNOWN fall to the default
-		/// label.
+		/// Returns a Chinese display name for a field type; UNKNOWN falls to the default label.
 		/// </summary>
 		public static string GetChineseName(FieldType type)
 		{
@@ -17,10 +16,8 @@ namespace DbLib
 					return "二进制型";
 				case FieldType.BIT:
 					return "位(Bool型)";
-				// This CHAR label reads as a short integer name; match on the enum value, not on
-				// this label.
 				case FieldType.CHAR:
-					return "短整型";
+					return "定长字符型";
 				case FieldType.DATETIME:
 					return "日期/时间型";
 				case FieldType.DECIMAL:
@@ -33,6 +30,8 @@ namespace DbLib
 					return "图像";
 				case FieldType.INT:
 					return "长整型";
+				case FieldType.INT64:
+					return "64位整型";
 				case FieldType.NTEXT:
 					return "超长字符型";
 				case FieldType.SMALLDATETIME:

@@ -148,6 +148,8 @@ namespace DbLib
 						break;
 					case FieldType.DECIMAL:
 						param.OleDbType=System.Data.OleDb.OleDbType.Decimal;
+						param.Precision=(byte)par.Key.Precision;
+						param.Scale=(byte)par.Key.Digits;
 						break;
 					case FieldType.REAL:
 						param.OleDbType=System.Data.OleDb.OleDbType.Numeric;

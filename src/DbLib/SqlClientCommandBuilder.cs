@@ -235,6 +235,8 @@ namespace DbLib
                         break;
                     case FieldType.DECIMAL:
                         sqlpar.SqlDbType = SqlDbType.Decimal;
+                        sqlpar.Precision = (byte)par.Key.Precision;
+                        sqlpar.Scale = (byte)par.Key.Digits;
                         break;
                     case FieldType.REAL:
                         sqlpar.SqlDbType = SqlDbType.Float;

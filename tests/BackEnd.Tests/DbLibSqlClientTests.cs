@@ -26,7 +26,8 @@ namespace BackEnd.Tests
 					"CREATE TABLE script (n int NULL)",
 					"CREATE PROCEDURE count_from (IN p_min int, OUT p_total int) SELECT COUNT(*) INTO p_total FROM goods WHERE price >= p_min",
 					"CREATE PROCEDURE codes_from (IN p_min int) SELECT code FROM goods WHERE price >= p_min ORDER BY code",
-					"CREATE PROCEDURE clear_tx () DELETE FROM tx");
+					"CREATE PROCEDURE clear_tx () DELETE FROM tx",
+					"CREATE PROCEDURE half_of (IN p_n int, OUT p_half decimal(10,2)) SET p_half = p_n / 2");
 			}
 		}
 
@@ -86,11 +87,11 @@ namespace BackEnd.Tests
 		public void RunsStatementsWithParametersAndJumpsAutoIncrement()
 		{
 			DbOperation db = Open();
-			Assert.Equal(1, db.InsertToTable("log", new ParameterItem[] { new ParameterItem("msg", "one") }));
-			Assert.Equal(1, db.Execute("INSERT INTO log (msg) VALUES (@p1)", new object[] { "two" }));
 			TableField id = new TableField("id", null, FieldType.INT, 4);
 			id.IsKey = true;
 			id.IsAutoIncrement = true;
+			Assert.Equal(1, db.InsertToTable("log", new ParameterItem[] { new ParameterItem(id, 98), new ParameterItem("msg", "one") }));
+			Assert.Equal(1, db.Execute("INSERT INTO log (msg) VALUES (@p1)", new object[] { "two" }));
 			string insert = db.CommandBuilder.GetInsertCommand("log", new TableField[] { id, new TableField("msg") });
 			Assert.Equal(1, db.Insert(insert, new ParameterItem[] { new ParameterItem(id, 99), new ParameterItem("msg", "three") }));
 			Assert.Equal(0, db.GetDataCount("log", "WHERE id = 99"));
@@ -109,6 +110,13 @@ namespace BackEnd.Tests
 			total.Direction = ParameterDirection.Output;
 			db.ExecuteProcedure("count_from", new ParameterItem[] { new ParameterItem(new TableField("p_min", null, FieldType.INT, 4), 5), total });
 			Assert.Equal(3, Convert.ToInt32(total.Value));
+			TableField half = new TableField("p_half", null, FieldType.DECIMAL, 9);
+			half.Precision = 10;
+			half.Digits = 2;
+			ParameterItem halfPar = new ParameterItem(half);
+			halfPar.Direction = ParameterDirection.Output;
+			db.ExecuteProcedure("half_of", new ParameterItem[] { new ParameterItem(new TableField("p_n", null, FieldType.INT, 4), 5), halfPar });
+			Assert.Equal(2.5m, halfPar.Value);
 			DataSet ds = db.GetDataWithProcedure("codes_from", new ParameterItem[] { new ParameterItem(new TableField("p_min", null, FieldType.INT, 4), 6) });
 			Assert.Equal("F,G", Column(ds.Tables[0]));
 			db.Execute("INSERT INTO tx (msg) VALUES ('x')");
@@ -185,7 +193,9 @@ namespace BackEnd.Tests
 			index = 2;
 			Assert.Equal("C,D", Column(db.GetPageDataBySql("SELECT code FROM goods ORDER BY code", 2, ref index, ref pageCount).Tables[0]));
 			index = 2;
-			Assert.Equal("y,z", Column(db.GetPageDataByGroup("goods", "name", "name", "", "ORDER BY name", 2, ref index, ref pageCount).Tables[0]));
+			pageCount = 0;
+			Assert.Equal("y,z", Column(db.GetPageDataByGroup("goods", "name, COUNT(*) AS n", "name", "", "ORDER BY name", 2, ref index, ref pageCount).Tables[0]));
+			Assert.Equal(2, pageCount);
 			Assert.Throws<Exception>(() => db.GetPageDataBySortKey("goods", "code", "", 3, ref index, ref pageCount, "", "ASC"));
 		}
 

@@ -27,7 +27,8 @@ namespace BackEnd.Tests
 			Assert.Equal("X", back[1].EName);
 			Assert.Throws<IndexOutOfRangeException>(() => new TableField(null).InitFromString("A,B"));
 			Assert.Equal("数值型", FieldTypeParse.GetChineseName(FieldType.DECIMAL));
-			Assert.Equal("未知", FieldTypeParse.GetChineseName(FieldType.INT64));
+			Assert.Equal("64位整型", FieldTypeParse.GetChineseName(FieldType.INT64));
+			Assert.Equal("定长字符型", FieldTypeParse.GetChineseName(FieldType.CHAR));
 		}
 
 		[Fact]
@@ -98,6 +99,7 @@ namespace BackEnd.Tests
 			Assert.Throws<Exception>(() => b.ChangeCurrentRow(2));
 			b.Reset();
 			Assert.Equal(0, b.DataRowCount);
+			Assert.Throws<Exception>(() => b.CreateField("a", "int", 4, "1"));
 		}
 
 		[Fact]

@@ -79,7 +79,8 @@ namespace BackEnd.Tests
 				Assert.Equal(1, db.Execute("INSERT INTO pet (id, name) VALUES (:p1, :p2)", new object[] { 11, "Tom" }));
 				DataTable rows = db.GetData("SELECT name FROM pet WHERE id = :p1", new ParameterItem[] { new ParameterItem("id", 11) }).Tables["data"];
 				Assert.Equal("Tom", rows.Rows[0]["name"]);
-				Assert.Equal(3L, Convert.ToInt64(db.GetOneValue("SELECT COUNT(*) FROM person")));
+				Assert.Equal(3, db.GetDataCount("person", ""));
+				Assert.True(db.DataIsExist("person", "WHERE id = 2"));
 				Assert.Equal(2, db.GetData("SELECT id FROM person WHERE rownum <= 2").Tables[0].Rows.Count);
 			}
 		}

@@ -21,7 +21,7 @@ namespace BackEnd.Tests
 		[Fact]
 		public void GetPageFromTableClampsThePageAndCountsPages()
 		{
-			int index = 2, pageCount = 9;
+			int index = 2, pageCount = 0;
 			DataTable page = DbOperation.GetPageFromTable(Numbers(7), ref index, ref pageCount, 3);
 			Assert.Equal(3, pageCount);
 			Assert.Equal(new object[] { 4, 5, 6 }, new object[] { page.Rows[0][0], page.Rows[1][0], page.Rows[2][0] });

@@ -88,12 +88,12 @@ namespace DbLib.DbXml
 		}
 
 		/// <summary>
-		/// The current row is not cleared, so later field calls still append to a node detached
-		/// from the new document.
+		/// Starts a new, empty document and clears the current row.
 		/// </summary>
 		public void Reset()
 		{
 			CreateNewXml();
+			m_currentRow=null;
 		}
 
 
