@@ -80,12 +80,13 @@ namespace DbLib
 		}
 
 		/// <summary>
-		/// Builds a fresh connection and command from the stored string; the login name set earlier
-		/// is not carried over.
+		/// Builds a fresh connection and command from the stored string, with the same login name.
 		/// </summary>
 		public override DbOperation Clone()
 		{
-			return new ORACLEOperation(m_connectString);
+			ORACLEOperation copy=new ORACLEOperation(m_connectString);
+			copy.LoginName=LoginName;
+			return copy;
 		}
 
 		public override DataSet GetDataFromOutCursor(string proname, IDataParameter[] pars, string cursorParamName)

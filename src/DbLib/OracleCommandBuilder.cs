@@ -128,11 +128,15 @@ namespace DbLib
             if (pars == null)
                 return;
             OracleParameter orclpar = null;
+            int parIndex = cmd.Parameters.Count;
  
             foreach (ParameterItem par in pars)
             {
+                if (JumpAutoIncrement && par.Key.IsAutoIncrement)
+                    continue;
 
                 orclpar = new OracleParameter();
+                orclpar.ParameterName = "p" + (++parIndex);
 
                 switch (par.Key.FieldType)
                 {
@@ -164,11 +168,13 @@ namespace DbLib
 			if(values == null)
 				return;
 			OracleParameter orclpar = null;
+			int parIndex = cmd.Parameters.Count;
 
 			foreach(object par in values)
 			{
 
                 orclpar = new OracleParameter();
+                orclpar.ParameterName = "p" + (++parIndex);
 
 				
                 orclpar.Value = (par == null) ? DBNull.Value : par;

@@ -54,6 +54,8 @@ namespace DbLib
 
 		private static FieldType GetOracleType(string type,int precision,int scale)
 		{
+			if(type.StartsWith("TIMESTAMP"))
+				return FieldType.DATETIME;
 			switch(type)
 			{
 				case "NUMBER":
@@ -66,7 +68,6 @@ namespace DbLib
 				case "BINARY_FLOAT":
 					return FieldType.REAL;
 				case "DATE":
-				case "TIMESTAMP":
 					return FieldType.DATETIME;
 				case "CLOB":
 				case "NCLOB":
@@ -81,19 +82,32 @@ namespace DbLib
 			return FieldType.STRING;
 		}
 
+		/// <summary>
+		/// 读取登录用户名下的名称列表；未设置LoginName时返回null并记录错误信息
+		/// </summary>
+		private string[] GetOwnedList(string sql,string table)
+		{
+			if(LoginName==null)
+			{
+				m_error="LoginName is not set";
+				return null;
+			}
+			return GetStringList(sql,OwnerAnd(table));
+		}
+
 		public override string[] GetTableList()
 		{
-			return GetStringList("SELECT TABLE_NAME FROM ALL_TABLES WHERE OWNER=:p1 ORDER BY TABLE_NAME",OwnerAnd(null));
+			return GetOwnedList("SELECT TABLE_NAME FROM ALL_TABLES WHERE OWNER=:p1 ORDER BY TABLE_NAME",null);
 		}
 
 		public override string[] GetViewList()
 		{
-			return GetStringList("SELECT VIEW_NAME FROM ALL_VIEWS WHERE OWNER=:p1 ORDER BY VIEW_NAME",OwnerAnd(null));
+			return GetOwnedList("SELECT VIEW_NAME FROM ALL_VIEWS WHERE OWNER=:p1 ORDER BY VIEW_NAME",null);
 		}
 
 		public override bool TableIsExist(string table)
 		{
-			string[] list=GetStringList("SELECT TABLE_NAME FROM ALL_TABLES WHERE OWNER=:p1 AND TABLE_NAME=:p2",OwnerAnd(table));
+			string[] list=GetOwnedList("SELECT TABLE_NAME FROM ALL_TABLES WHERE OWNER=:p1 AND TABLE_NAME=:p2",table);
 			return list!=null && list.Length>0;
 		}
 	}

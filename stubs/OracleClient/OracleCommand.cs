@@ -32,7 +32,7 @@ namespace System.Data.OracleClient
 			{ "ALL_TAB_COLUMNS", "SELECT " + Owner + " OWNER, UPPER(TABLE_NAME) TABLE_NAME, UPPER(COLUMN_NAME) COLUMN_NAME,"
 				+ " CASE WHEN " + IsNumber + " THEN 'NUMBER' WHEN DATA_TYPE = 'float' THEN 'BINARY_FLOAT'"
 				+ " WHEN DATA_TYPE = 'double' THEN 'BINARY_DOUBLE' WHEN DATA_TYPE IN ('date', 'datetime') THEN 'DATE'"
-				+ " WHEN DATA_TYPE = 'timestamp' THEN 'TIMESTAMP' WHEN DATA_TYPE LIKE '%text' THEN 'CLOB'"
+				+ " WHEN DATA_TYPE = 'timestamp' THEN 'TIMESTAMP(6)' WHEN DATA_TYPE LIKE '%text' THEN 'CLOB'"
 				+ " WHEN DATA_TYPE LIKE '%blob' THEN 'BLOB' WHEN DATA_TYPE IN ('binary', 'varbinary') THEN 'RAW'"
 				+ " WHEN DATA_TYPE = 'char' THEN 'CHAR' ELSE 'VARCHAR2' END DATA_TYPE,"
 				+ " CASE WHEN " + IsNumber + " THEN 22 WHEN DATA_TYPE = 'float' THEN 4 WHEN DATA_TYPE = 'double' THEN 8"
@@ -166,7 +166,7 @@ namespace System.Data.OracleClient
 		/// <summary>
 		/// Builds the MariaDB command on the connection and its pending transaction. A procedure's
 		/// parameters go by name, except Cursor ones; a statement's placeholders each take the
-		/// parameter of their name, or else the next unnamed one.
+		/// parameter of their name, as Oracle binds them.
 		/// </summary>
 		private MySqlCommand HandOn()
 		{
@@ -188,12 +188,6 @@ namespace System.Data.OracleClient
 			}
 			List<string> names = new List<string>();
 			inner.CommandText = Translate(CommandText, names);
-			Queue<OracleParameter> unnamed = new Queue<OracleParameter>();
-			foreach (OracleParameter par in parameters.Items)
-			{
-				if (par.BareName.Length == 0)
-					unnamed.Enqueue(par);
-			}
 			foreach (string name in names)
 			{
 				OracleParameter found = null;
@@ -202,8 +196,6 @@ namespace System.Data.OracleClient
 					if (string.Equals(par.BareName, name, StringComparison.OrdinalIgnoreCase))
 						found = par;
 				}
-				if (found == null && unnamed.Count > 0)
-					found = unnamed.Dequeue();
 				if (found == null)
 					throw new InvalidOperationException("ORA-01008: not all variables bound");
 				inner.Parameters.Add(HandOn(found, name));

@@ -8,7 +8,8 @@ namespace System.Data.OracleClient
 	/// <summary>
 	/// "Data Source" is an easy connect name, host[:port][/database]: the MariaDB server and the
 	/// database that stands for the login's schema. "User ID" and "Password" are the MariaDB
-	/// login. Each open sets sql_mode=ORACLE for the session.
+	/// login. Each open sets sql_mode=ORACLE (strict, as Oracle refuses a value of the wrong
+	/// type) for the session.
 	/// </summary>
 	public sealed class OracleConnection : DbConnection
 	{
@@ -93,7 +94,7 @@ namespace System.Data.OracleClient
 		public override void Open()
 		{
 			Inner.Open();
-			using (MySqlCommand mode = new MySqlCommand("SET SESSION sql_mode = 'ORACLE'", Inner))
+			using (MySqlCommand mode = new MySqlCommand("SET SESSION sql_mode = 'ORACLE,STRICT_TRANS_TABLES'", Inner))
 			{
 				mode.ExecuteNonQuery();
 			}

@@ -5,8 +5,8 @@ using System.Data.Common;
 namespace System.Data.OracleClient
 {
 	/// <summary>
-	/// A named parameter binds to the :placeholder of its name (a leading ':' is ignored); an
-	/// unnamed one binds to the next placeholder that no named parameter took, in text order.
+	/// A parameter binds to the :placeholder of its name (a leading ':' is ignored); an unnamed
+	/// one binds to none.
 	/// </summary>
 	public sealed class OracleParameter : DbParameter
 	{

@@ -21,7 +21,8 @@ namespace BackEnd.Tests
 				// are what a Cursor output parameter reads; id_gen is the function OracleLib.IdGen calls.
 				Run(TestServers.Oracle(Name),
 					"CREATE TABLE person (id NUMBER(9) PRIMARY KEY, name VARCHAR2(20) NOT NULL, photo BLOB)",
-					"CREATE TABLE pet (id NUMBER(18) PRIMARY KEY, name VARCHAR2(20), photo BLOB)",
+					"CREATE SEQUENCE pet_seq",
+					"CREATE TABLE pet (id NUMBER(18) DEFAULT pet_seq.NEXTVAL PRIMARY KEY, name VARCHAR2(20), photo BLOB, seen TIMESTAMP)",
 					"CREATE TABLE ids (entity VARCHAR2(30) PRIMARY KEY, last_id NUMBER(18) NOT NULL)",
 					"INSERT INTO person (id, name) VALUES (1, 'Ann')",
 					"INSERT INTO person (id, name) VALUES (2, 'Bob')",
@@ -97,7 +98,11 @@ namespace BackEnd.Tests
 				Assert.Equal(1, db.Insert(insert, new ParameterItem[] { new ParameterItem(id, 20), new ParameterItem(name, "Eve"), new ParameterItem(photo, new byte[] { 1, 2 }) }));
 				string update = db.CommandBuilder.GetUpdateCommand("pet", new string[] { "name" }, new string[] { "id" });
 				Assert.Equal(1, db.Update(update, new ParameterItem[] { new ParameterItem(name, "Eva") }, new ParameterItem[] { new ParameterItem(id, 20) }));
+				TableField auto = new TableField("id", null, FieldType.INT, 4);
+				auto.IsAutoIncrement = true;
+				Assert.Equal(1, db.InsertToTable("pet", new ParameterItem[] { new ParameterItem(auto, 99), new ParameterItem(name, "Ivy") }));
 			}
+			Assert.Equal(1L, Convert.ToInt64(Value("SELECT COUNT(*) FROM pet WHERE name = :p1", "Ivy")));
 			Assert.Equal("Eva", Value("SELECT name FROM pet WHERE id = :p1", 20));
 			Assert.Equal(new byte[] { 1, 2 }, Value("SELECT photo FROM pet WHERE id = :p1", 20));
 		}
@@ -149,9 +154,13 @@ namespace BackEnd.Tests
 				Assert.Equal(20, fields[1].Len);
 				Assert.False(fields[1].IsNullable);
 				Assert.Equal(FieldType.BINARY, fields[2].FieldType);
-				Assert.Equal(new string[] { "IDS", "PERSON", "PET" }, db.ExternFunction.GetTableList());
+				Assert.Equal(FieldType.DATETIME, db.ExternFunction.GetTableFields("pet")[3].FieldType);
+				Assert.Equal(new string[] { "IDS", "PERSON", "PET" }, db.Clone().ExternFunction.GetTableList());
 				Assert.True(db.ExternFunction.TableIsExist("person"));
 			}
+			DbExternFunction noLogin = new ORACLEOperation(TestServers.Oracle(Name)).ExternFunction;
+			Assert.Null(noLogin.GetTableList());
+			Assert.False(string.IsNullOrEmpty(noLogin.Error));
 		}
 
 		[Fact]
