@@ -69,20 +69,23 @@ namespace dblib
         #region 建構函式
         /// <summary>
         /// Mono's System.Data.Entity carries none of its schema (.xsd) and SqlClient provider manifest
-        /// resources; this library embeds them under the same names (DbLib/EdmResources) and hands
-        /// them out when the runtime asks for a missing one. On .NET Framework the event never fires.
+        /// resources; the build copies the .NET 4.8 reference System.Data.Entity.dll, which has them under
+        /// the same names, to EdmResources beside DbLib, and this hands it out, loaded reflection-only,
+        /// when the runtime asks for a missing one. On .NET Framework the event never fires.
         /// </summary>
         static NEWPMSEntities()
         {
             AppDomain.CurrentDomain.ResourceResolve += ResolveEdmResource;
         }
 
+        private static System.Reflection.Assembly edm;
+
         private static System.Reflection.Assembly ResolveEdmResource(object sender, ResolveEventArgs args)
         {
-            System.Reflection.Assembly own = typeof(NEWPMSEntities).Assembly;
-            if (args.Name.StartsWith("System.Data.Resources.", StringComparison.Ordinal) && Array.IndexOf(own.GetManifestResourceNames(), args.Name) >= 0)
+            if (args.Name.StartsWith("System.Data.Resources.", StringComparison.Ordinal))
             {
-                return own;
+                // CodeBase, not Location: test runners may run a shadow copy of DbLib.
+                return edm ?? (edm = System.Reflection.Assembly.ReflectionOnlyLoadFrom(new Uri(new Uri(typeof(NEWPMSEntities).Assembly.CodeBase), "EdmResources/System.Data.Entity.dll").LocalPath));
             }
             return null;
         }
