@@ -34,7 +34,7 @@ namespace dblib
             }
             set
             {
-                if (_MsgId != value)
+                if (_MsgId != value || value == null)
                 {
                     OnMsgIdChanging(value);
                     ReportPropertyChanging("MsgId");
@@ -293,7 +293,7 @@ namespace dblib
             }
             set
             {
-                if (_UID != value)
+                if (_UID != value || value == null)
                 {
                     OnUIDChanging(value);
                     ReportPropertyChanging("UID");
@@ -552,7 +552,7 @@ namespace dblib
             }
             set
             {
-                if (_MsgId != value)
+                if (_MsgId != value || value == null)
                 {
                     OnMsgIdChanging(value);
                     ReportPropertyChanging("MsgId");
@@ -832,7 +832,7 @@ namespace dblib
             }
             set
             {
-                if (_access_token != value)
+                if (_access_token != value || value == null)
                 {
                     Onaccess_tokenChanging(value);
                     ReportPropertyChanging("access_token");
@@ -965,7 +965,7 @@ namespace dblib
             }
             set
             {
-                if (_Client_ID != value)
+                if (_Client_ID != value || value == null)
                 {
                     OnClient_IDChanging(value);
                     ReportPropertyChanging("Client_ID");
@@ -1119,7 +1119,7 @@ namespace dblib
             }
             set
             {
-                if (_MsgId != value)
+                if (_MsgId != value || value == null)
                 {
                     OnMsgIdChanging(value);
                     ReportPropertyChanging("MsgId");

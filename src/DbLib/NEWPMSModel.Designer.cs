@@ -48,7 +48,7 @@ namespace dblib
                 }
                 set
                 {
-                    if (_CODE_ID != value)
+                    if (_CODE_ID != value || value == null)
                     {
                         OnCODE_IDChanging(value);
                         ReportPropertyChanging("CODE_ID");
@@ -128,7 +128,7 @@ namespace dblib
                 }
                 set
                 {
-                    if (_MsgId != value)
+                    if (_MsgId != value || value == null)
                     {
                         OnMsgIdChanging(value);
                         ReportPropertyChanging("MsgId");
@@ -303,7 +303,7 @@ namespace dblib
                 }
                 set
                 {
-                    if (_MsgId != value)
+                    if (_MsgId != value || value == null)
                     {
                         OnMsgIdChanging(value);
                         ReportPropertyChanging("MsgId");

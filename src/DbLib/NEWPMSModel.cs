@@ -55,7 +55,7 @@ namespace dblib
                 // change is reported only when the text actually differs. Entity Framework refuses
                 // a key change on an entity it is already tracking, so assigning the same MsgId
                 // again must stay a no-op rather than go through the change reporting below.
-                if (_MsgId != value)
+                if (_MsgId != value || value == null)
                 {
                     // The property name passed to the change reports must match the mapped
                     // property name exactly, or the report fails. Renaming the property means
@@ -1061,7 +1061,7 @@ namespace dblib
                 // This is the entity key, so it is guarded like the key of tmptot. Re-assigning
                 // the current MsgId reports nothing, so it does not trip the refusal of key
                 // changes on an entity that is already tracked.
-                if (_MsgId != value)
+                if (_MsgId != value || value == null)
                 {
                     this.ReportPropertyChanging("MsgId");
                     // The false argument makes a null MsgId raise an exception, matching
@@ -1208,7 +1208,7 @@ namespace dblib
                 // This is the entity key, so it is guarded like the other two key setters. The
                 // comparison uses string value equality, so an equal but separate string instance
                 // is also treated as no change.
-                if (_MsgId != value)
+                if (_MsgId != value || value == null)
                 {
                     this.ReportPropertyChanging("MsgId");
                     // The false argument makes a null MsgId raise an exception, matching

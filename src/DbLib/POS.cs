@@ -45,7 +45,7 @@ namespace dblib
                 // The equality guard skips change reporting when the same key is assigned again.
                 // The object context does not allow a real key change on a tracked entity, and
                 // this guard keeps re-assigning the same value from being treated as one.
-                if (_MsgId != value)
+                if (_MsgId != value || value == null)
                 {
                     // ReportPropertyChanging must come before the field write so the change
                     // tracker can capture the old value. ReportPropertyChanged must come after it
@@ -440,7 +440,7 @@ namespace dblib
             {
                 // Same-value guard on the key, as in the other entities. It prevents a no-op key
                 // assignment from being reported as a key change.
-                if (_MsgId != value)
+                if (_MsgId != value || value == null)
                 {
                     ReportPropertyChanging("MsgId");
                     // A null msgId throws here because the key is declared non-nullable.

@@ -35,7 +35,7 @@ namespace dblib
             }
             set
             {
-                if (_ECR_NO != value)
+                if (_ECR_NO != value || value == null)
                 {
                     ReportPropertyChanging("ECR_NO");
                     _ECR_NO = StructuralObject.SetValidValue(value, false);

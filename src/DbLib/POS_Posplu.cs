@@ -40,7 +40,7 @@ namespace dblib
             {
                 // Same-value key assignments are ignored so no change notification is raised for
                 // an unchanged key.
-                if (_PLU_ID != value)
+                if (_PLU_ID != value || value == null)
                 {
                     this.ReportPropertyChanging("PLU_ID");
                     // False makes a null PLU_ID throw because the key is declared non-nullable.

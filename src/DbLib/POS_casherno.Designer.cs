@@ -35,7 +35,7 @@ namespace dblib
             }
             set
             {
-                if (_MsgId != value)
+                if (_MsgId != value || value == null)
                 {
                     ReportPropertyChanging("MsgId");
                     _MsgId = StructuralObject.SetValidValue(value, false);

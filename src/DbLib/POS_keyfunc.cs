@@ -41,7 +41,7 @@ namespace dblib
                 // Key setter skips reporting when the value is unchanged, so reassigning the same
                 // key on an attached entity does not raise a change notification that Entity
                 // Framework would reject for key members.
-                if (_MsgId != value)
+                if (_MsgId != value || value == null)
                 {
                     this.ReportPropertyChanging("MsgId");
                     // Passing false means a null key throws here instead of reaching the store,

@@ -41,7 +41,7 @@ namespace dblib
                 // Equality check keeps a repeated assignment of the same key from reporting a
                 // change, since Entity Framework does not allow key members of a tracked entity to
                 // be modified.
-                if (_MsgId != value)
+                if (_MsgId != value || value == null)
                 {
                     this.ReportPropertyChanging("MsgId");
                     // False rejects null because the key column is declared non-nullable.

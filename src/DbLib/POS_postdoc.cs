@@ -35,7 +35,7 @@ namespace dblib
             {
                 // Equal-value assignment to the key is skipped so no change is reported for an
                 // unchanged key.
-                if (_UID != value)
+                if (_UID != value || value == null)
                 {
                     this.ReportPropertyChanging("UID");
                     // False rejects a null UID, matching IsNullable=false.

@@ -34,7 +34,7 @@ namespace dblib
                 // Only the key setter skips an assignment of the same value. Without this guard,
                 // re-setting the key on a tracked entity would still raise the change
                 // notifications, and the context can refuse those for a key property.
-                if (_MsgId != value)
+                if (_MsgId != value || value == null)
                 {
                     // Changing must be reported before the field is written so the state manager
                     // can capture the original value. Reversing the order, or writing the field

@@ -35,7 +35,7 @@ namespace dblib
             set
             {
                 // The guard skips reporting when the same key is assigned again.
-                if (_MsgId != value)
+                if (_MsgId != value || value == null)
                 {
                     ReportPropertyChanging("MsgId");
                     // SetValidValue with false rejects null for the key.

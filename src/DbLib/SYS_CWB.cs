@@ -35,7 +35,7 @@ namespace dblib
             set
             {
                 // Equality guard: re-assigning the same KEY_ID reports nothing.
-                if (_KEY_ID != value)
+                if (_KEY_ID != value || value == null)
                 {
                     ReportPropertyChanging("KEY_ID");
                     _KEY_ID = StructuralObject.SetValidValue(value, false);

@@ -35,7 +35,7 @@ namespace dblib
             set
             {
                 // Assigning the same key again is a no-op for change tracking.
-                if (_MsgId != value)
+                if (_MsgId != value || value == null)
                 {
                     ReportPropertyChanging("MsgId");
                     // Rejects null because the key is declared non-nullable.

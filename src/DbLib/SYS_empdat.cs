@@ -35,7 +35,7 @@ namespace dblib
             set
             {
                 // The guard keeps a same-value key assignment from being reported.
-                if (_MsgId != value)
+                if (_MsgId != value || value == null)
                 {
                     ReportPropertyChanging("MsgId");
                     // SetValidValue with false rejects null.

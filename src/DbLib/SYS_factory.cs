@@ -52,7 +52,7 @@ namespace dblib
                 // The equality guard skips change reports when the key is reassigned its current
                 // value. Without it, a key reassigned to its current value on an attached entity
                 // could still be treated as a key change.
-                if (_MsgId != value)
+                if (_MsgId != value || value == null)
                 {
                     // ReportPropertyChanging must come before the field write so the tracker sees
                     // the old value first. The Changed call must follow the write.

@@ -45,7 +45,7 @@ namespace dblib
             {
                 // The equality guard keeps a reassignment of the same key value from raising
                 // change reports.
-                if (_MsgId != value)
+                if (_MsgId != value || value == null)
                 {
                     ReportPropertyChanging("MsgId");
                     // The false argument rejects null, enforcing the non-nullable entity key.

@@ -43,7 +43,7 @@ namespace dblib
             set
             {
                 // Reassigning an unchanged key produces no change notification.
-                if (_MsgId != value)
+                if (_MsgId != value || value == null)
                 {
                     ReportPropertyChanging("MsgId");
                     // A null key throws, because SetValidValue is called with nullable set to

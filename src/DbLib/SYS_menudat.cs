@@ -42,7 +42,7 @@ namespace dblib
             set
             {
                 // The guard avoids a spurious key change when the same value is assigned again.
-                if (_MsgId != value)
+                if (_MsgId != value || value == null)
                 {
                     ReportPropertyChanging("MsgId");
                     // False means null is rejected. A key must always be present.

@@ -44,7 +44,7 @@ namespace dblib
             set
             {
                 // Assigning the same key again raises no notifications.
-                if (_MsgId != value)
+                if (_MsgId != value || value == null)
                 {
                     ReportPropertyChanging("MsgId");
                     // The false argument enforces IsNullable=false on the key.

@@ -43,7 +43,7 @@ namespace dblib
             set
             {
                 // An unchanged key assignment raises nothing.
-                if (_MsgId != value)
+                if (_MsgId != value || value == null)
                 {
                     ReportPropertyChanging("MsgId");
                     // Null is rejected because the key column is non-nullable.

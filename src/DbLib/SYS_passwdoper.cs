@@ -44,7 +44,7 @@ namespace dblib
             set
             {
                 // The guard prevents change notifications when the key value does not change.
-                if (_MsgId != value)
+                if (_MsgId != value || value == null)
                 {
                     ReportPropertyChanging("MsgId");
                     // The false argument enforces a non-null key, matching the EdmScalarProperty

@@ -43,7 +43,7 @@ namespace dblib
             set
             {
                 // Reassigning the current key is a no-op for change tracking.
-                if (_MsgId != value)
+                if (_MsgId != value || value == null)
                 {
                     ReportPropertyChanging("MsgId");
                     // False makes null a ConstraintException, since the key must exist.

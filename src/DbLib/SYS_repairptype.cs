@@ -43,7 +43,7 @@ namespace dblib
             set
             {
                 // The equality guard keeps an unchanged key from being reported as modified.
-                if (_MsgId != value)
+                if (_MsgId != value || value == null)
                 {
                     ReportPropertyChanging("MsgId");
                     // The false argument enforces the non-nullable key rule.

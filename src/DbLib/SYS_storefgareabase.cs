@@ -43,7 +43,7 @@ namespace dblib
             set
             {
                 // Skips change reports when the same key is assigned again.
-                if (_KEY_ID != value)
+                if (_KEY_ID != value || value == null)
                 {
                     ReportPropertyChanging("KEY_ID");
                     // False rejects null, matching IsNullable=false on the key.

@@ -41,7 +41,7 @@ namespace dblib
             set
             {
                 // An identical key assignment raises no change notifications.
-                if (_KEY_ID != value)
+                if (_KEY_ID != value || value == null)
                 {
                     ReportPropertyChanging("KEY_ID");
                     // The key cannot be null. SetValidValue throws when nullable is false.

@@ -34,7 +34,7 @@ namespace dblib
             {
                 // Skipping an unchanged key avoids a change notification on the key. The context
                 // does not allow key edits on a tracked entity.
-                if (this._KEY_ID != value)
+                if (this._KEY_ID != value || value == null)
                 {
                     this.ReportPropertyChanging("KEY_ID");
                     // Passing false makes SetValidValue reject null, because the key column is not

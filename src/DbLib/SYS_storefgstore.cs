@@ -33,7 +33,7 @@ namespace dblib
             {
                 // Assigning the same key again is a no-op, so no change notification fires on the
                 // key of a tracked entity.
-                if (this._KEY_ID != value)
+                if (this._KEY_ID != value || value == null)
                 {
                     this.ReportPropertyChanging("KEY_ID");
                     // Passing false makes SetValidValue reject null, because the key column is not

@@ -31,7 +31,7 @@ namespace dblib
             {
                 // Assigning the same key again is a no-op, so no change notification fires on the
                 // key of a tracked entity.
-                if (this._CODE_ID != value)
+                if (this._CODE_ID != value || value == null)
                 {
                     this.ReportPropertyChanging("CODE_ID");
                     // Passing false makes SetValidValue reject null, because the key column is not

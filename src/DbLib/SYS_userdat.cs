@@ -49,7 +49,7 @@ namespace dblib
             {
                 // Assigning the same key again is a no-op, so no change notification fires on the
                 // key of a tracked entity.
-                if (this._MsgId != value)
+                if (this._MsgId != value || value == null)
                 {
                     this.ReportPropertyChanging("MsgId");
                     // Passing false makes SetValidValue reject null, because MsgId is not

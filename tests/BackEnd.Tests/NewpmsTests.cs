@@ -95,6 +95,11 @@ namespace BackEnd.Tests
 			Assert.Null(made.CLASS_NO);
 			Assert.Throws<ConstraintException>(() => made.MsgId = null);
 			Assert.Equal("K1", made.MsgId);
+			Assert.Throws<ConstraintException>(() => STK_CLASS.CreateSTK_CLASS(null));
+			Assert.Throws<ConstraintException>(() => SYS_dept.CreateSYS_dept(null));
+			Assert.Throws<ConstraintException>(() => SYS_storefgord.CreateSYS_storefgord(null));
+			Assert.Throws<ConstraintException>(() => POS_vms_barcode.CreatePOS_vms_barcode(null));
+			Assert.Throws<ConstraintException>(() => LineNotify.CreateLineNotify(null));
 		}
 	}
 }
