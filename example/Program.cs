@@ -26,7 +26,7 @@ namespace Example
 				{
 					db.Execute("DROP TABLE example_goods");
 				}
-				db.Execute("CREATE TABLE example_goods (id int AUTO_INCREMENT PRIMARY KEY, name nvarchar(20) NOT NULL, price decimal(10,2) NULL)");
+				db.Execute("CREATE TABLE example_goods (id int IDENTITY(1,1) PRIMARY KEY, name nvarchar(20) NOT NULL, price decimal(10,2) NULL)");
 				string[] names = { "tea", "rice", "salt", "milk", "bread" };
 				for (int i = 0; i < names.Length; i++)
 				{

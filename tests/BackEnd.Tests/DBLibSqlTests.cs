@@ -33,15 +33,15 @@ namespace BackEnd.Tests
 		[Fact]
 		public void RunsCommandsAndReadsResults()
 		{
-			DBLib db = Open("SET @who = 'init'");
+			DBLib db = Open("SET NOCOUNT ON");
 			ParameterCollection pc = new ParameterCollection(db);
 			pc.Add("v", 5);
-			Assert.Equal(1, db.ExecuteNonQuery("INSERT INTO seen (v) VALUES (:v)", pc));
+			// The init command ran first on the connection: no row count comes back.
+			Assert.Equal(-1, db.ExecuteNonQuery("INSERT INTO seen (v) VALUES (:v)", pc));
 			ParameterCollection proc = new ParameterCollection(db);
 			proc.Add("aV", 6);
 			db.ExecuteProcedure("add_seen", proc);
 			Assert.Equal(2, db.GetDataTable("SELECT v FROM seen", null).Rows.Count);
-			Assert.Equal("init", db.GetResult("SELECT @who", null));
 			Assert.Equal(11L, db.GetLongResult("SELECT SUM(v) FROM seen", null));
 			Assert.Equal(long.MinValue, db.GetLongResult("SELECT v FROM seen WHERE v = 0", null));
 			DataTable dt = new DataTable("mine");

@@ -14,10 +14,10 @@ namespace BackEnd.Tests
 			public Database()
 			{
 				TestServers.NewSqlDatabase("dbclass",
-					"CREATE TABLE item (id int AUTO_INCREMENT PRIMARY KEY, name nvarchar(20) NOT NULL, qty int NULL)",
+					"CREATE TABLE item (id int IDENTITY(1,1) PRIMARY KEY, name nvarchar(20) NOT NULL, qty int NULL)",
 					"INSERT INTO item (name, qty) VALUES ('a', 1), ('b', 2)",
-					"CREATE TABLE saved (id int AUTO_INCREMENT PRIMARY KEY, name nvarchar(20) NULL)",
-					"CREATE TABLE built (id int AUTO_INCREMENT PRIMARY KEY, name nvarchar(20) NULL, qty int NULL)",
+					"CREATE TABLE saved (id int IDENTITY(1,1) PRIMARY KEY, name nvarchar(20) NULL)",
+					"CREATE TABLE built (id int IDENTITY(1,1) PRIMARY KEY, name nvarchar(20) NULL, qty int NULL)",
 					"CREATE PROCEDURE qty_of (IN p_name varchar(20), OUT p_qty int) SELECT qty INTO p_qty FROM item WHERE name = p_name");
 			}
 		}

@@ -17,10 +17,10 @@ namespace BackEnd.Tests
 			public Database()
 			{
 				TestServers.NewSqlDatabase("dblib_sql",
-					"CREATE TABLE goods (id int AUTO_INCREMENT PRIMARY KEY, code varchar(10) NOT NULL, name nvarchar(20) NULL, price decimal(10,2) NULL, made datetime NULL)",
+					"CREATE TABLE goods (id int IDENTITY(1,1) PRIMARY KEY, code varchar(10) NOT NULL, name nvarchar(20) NULL, price decimal(10,2) NULL, made datetime NULL)",
 					"INSERT INTO goods (code, name, price) VALUES ('A','x',1),('B','x',2),('C','y',3),('D','y',4),('E','z',5),('F','z',6),('G','w',7)",
 					"CREATE VIEW cheap AS SELECT code FROM goods WHERE price < 3",
-					"CREATE TABLE log (id int AUTO_INCREMENT PRIMARY KEY, msg nvarchar(50) NULL)",
+					"CREATE TABLE log (id int IDENTITY(1,1) PRIMARY KEY, msg nvarchar(50) NULL)",
 					"CREATE TABLE tx (msg nvarchar(50) NULL)",
 					"CREATE TABLE stock (code varchar(10) PRIMARY KEY, qty int NULL)",
 					"CREATE TABLE script (n int NULL)",
