@@ -1,7 +1,8 @@
-// Stand-in for Microsoft SQL Server, for tests on a machine that has none: a small TDS server
-// (written from the [MS-TDS] open specification) that the .NET SqlClient logs in to as to SQL Server.
-// Each client session gets its own MariaDB session (sql_mode MSSQL) to which it hands on every SQL
-// batch and RPC, rewriting only the T-SQL that MariaDB lacks (see Sql.cs). Settings (environment):
+// Part of the SQL Server stand-in (stubs/TdsServer): for tests on a machine that has no SQL Server, a
+// small TDS server (written from the [MS-TDS] open specification) that the .NET SqlClient logs in to as
+// to SQL Server. Each client session gets its own MariaDB session (sql_mode MSSQL)
+// to which it hands on every SQL batch and RPC, rewriting only the T-SQL that the project's calls send
+// and MariaDB lacks (see Sql.cs); it holds nothing else. Settings (environment):
 //   BACKEND_TDS_PORT      port to listen on, 127.0.0.1 only (default 1433)
 //   BACKEND_MARIADB_PORT  MariaDB's port on 127.0.0.1 (default 3316)
 //   TDS_TRACE             when set, logs each request's SQL to standard output
@@ -19,7 +20,6 @@ namespace TdsServer
 
 		static void Main()
 		{
-			System.Text.Encoding.RegisterProvider(System.Text.CodePagesEncodingProvider.Instance);
 			int port = EnvInt("BACKEND_TDS_PORT", 1433);
 			MariaDbPort = EnvInt("BACKEND_MARIADB_PORT", 3316);
 			Trace = !string.IsNullOrEmpty(Environment.GetEnvironmentVariable("TDS_TRACE"));

@@ -1,6 +1,7 @@
+// Part of the SQL Server stand-in (stubs/TdsServer, see Program.cs): one client session, its requests
+// and the MariaDB session that runs them.
 using System;
 using System.Collections.Generic;
-using System.Data.Common;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -22,11 +23,10 @@ namespace TdsServer
 		string database = "";
 
 		// Session state that T-SQL has and MariaDB does not.
-		long lastCount;
 		bool browse;
 		bool fmtOnly;
 		bool noCount;
-		int tranCount;
+		bool inTran;
 		long descriptor;
 		static long descriptors;
 
@@ -60,7 +60,7 @@ namespace TdsServer
 					pending = false;
 					if ((status & Tds.StatusResetConnection) != 0 && db != null)
 					{
-						ResetConnection((status & Tds.StatusResetConnectionSkipTran) != 0);
+						ResetConnection();
 					}
 					switch (type)
 					{
@@ -82,10 +82,6 @@ namespace TdsServer
 							break;
 						case Tds.TransactionManager:
 							TransactionRequest(payload);
-							break;
-						case Tds.Attention:
-							// Requests are answered whole before the next is read: only acknowledge.
-							w.Done(0xFD, Tds.DoneAttention, 0, 0);
 							break;
 						default:
 							Error(50000, "TdsServer: unsupported packet type " + type);
@@ -255,15 +251,15 @@ namespace TdsServer
 			return Encoding.Unicode.GetString(b);
 		}
 
-		void ResetConnection(bool keepTransaction)
+		void ResetConnection()
 		{
 			browse = false;
 			fmtOnly = false;
 			noCount = false;
-			if (!keepTransaction && tranCount > 0)
+			if (inTran)
 			{
 				Run("ROLLBACK");
-				tranCount = 0;
+				inTran = false;
 			}
 			// ENVCHANGE 18: reset completion acknowledgement.
 			w.Token(0xE3, x =>
@@ -337,10 +333,7 @@ namespace TdsServer
 		void Batch(byte[] p)
 		{
 			var r = new TdsReader(p);
-			if (tdsVersion >= 0x72000000)
-			{
-				r.SkipAllHeaders();
-			}
+			r.SkipAllHeaders();
 			string text = r.Chars((p.Length - r.Position) / 2);
 			Program.Log("batch: " + text);
 			try
@@ -390,56 +383,20 @@ namespace TdsServer
 		{
 			List<Tok> words = Sql.Words(stmt);
 			string first = Sql.FirstWord(stmt);
-			string second = words.Count > 1 ? words[1].Text.ToUpperInvariant() : "";
-			string third = words.Count > 2 ? words[2].Text.ToUpperInvariant() : "";
-			switch (first)
+			if (first == "SET" && words.Count == 3 && SetOption(words[1].Text.ToUpperInvariant(), words[2].Text.ToUpperInvariant()))
 			{
-				case "SET":
-					if (words.Count > 1 && words[1].Kind == Kind.Word && second != "TRANSACTION")
-					{
-						SetOption(second, third);
-						return;
-					}
-					break;
-				case "DECLARE":
-				case "PRINT":
-					return;
-				case "BEGIN":
-					if (second == "TRAN" || second == "TRANSACTION" || second == "")
-					{
-						Begin(0);
-						return;
-					}
-					break;
-				case "COMMIT":
-					Commit();
-					return;
-				case "ROLLBACK":
-					if ((second == "TRAN" || second == "TRANSACTION") && words.Count > 2 && tranCount > 0)
-					{
-						RollbackTo(words[2].Name);
-						return;
-					}
-					Rollback();
-					return;
-				case "SAVE":
-					Run("SAVEPOINT " + words[words.Count - 1].Name);
-					return;
-				case "USE":
-					ChangeDatabase(words[1].Name);
-					return;
+				return;
 			}
-			string sql = Sql.Rewrite(stmt, lastCount, tranCount);
-			ushort cmd = first == "INSERT" ? Tds.CmdInsert : first == "UPDATE" ? Tds.CmdUpdate
-				: first == "DELETE" ? Tds.CmdDelete : Tds.CmdOther;
-			bool dml = cmd != Tds.CmdOther || first == "REPLACE" || first == "MERGE";
-			if (fmtOnly && first != "SELECT" && first != "WITH")
+			if (fmtOnly && first != "SELECT")
 			{
 				// SET FMTONLY ON: only the metadata of queries is wanted; nothing else is run.
 				return;
 			}
+			string sql = Sql.Rewrite(stmt);
+			ushort cmd = first == "INSERT" ? Tds.CmdInsert : first == "UPDATE" ? Tds.CmdUpdate
+				: first == "DELETE" ? Tds.CmdDelete : Tds.CmdOther;
 			Program.Log("  -> " + sql);
-			Query(sql, doneToken, dml ? cmd : Tds.CmdOther, dml);
+			Query(sql, doneToken, cmd, cmd != Tds.CmdOther);
 		}
 
 		/// <summary>Runs one MariaDB statement, sending its result sets and row count.</summary>
@@ -456,7 +413,6 @@ namespace TdsServer
 						any = true;
 						long rows = SendResultSet(reader);
 						EndStatement(doneToken, noCount ? (ushort)0 : Tds.DoneCount, Tds.CmdSelect, rows);
-						lastCount = rows;
 					}
 				}
 				while (reader.NextResult());
@@ -465,12 +421,10 @@ namespace TdsServer
 				{
 					long count = Math.Max(0, reader.RecordsAffected);
 					EndStatement(doneToken, noCount ? (ushort)0 : Tds.DoneCount, cmd, count);
-					lastCount = count;
 				}
 				else if (!any)
 				{
 					EndStatement(doneToken, 0, Tds.CmdOther, 0);
-					lastCount = 0;
 				}
 			}
 		}
@@ -494,30 +448,23 @@ namespace TdsServer
 			}
 		}
 
-		void SetOption(string option, string value)
+		/// <summary>The SET options that SqlClient sends; false for any other, which goes on to MariaDB.</summary>
+		bool SetOption(string option, string value)
 		{
 			bool on = value == "ON";
 			switch (option)
 			{
 				case "FMTONLY":
 					fmtOnly = on;
-					break;
+					return true;
 				case "NO_BROWSETABLE":
 					browse = on;
-					break;
+					return true;
 				case "NOCOUNT":
 					noCount = on;
-					break;
+					return true;
 			}
-			// Everything else (TEXTSIZE, ANSI_..., ARITHABORT, ...) only matters to SQL Server.
-		}
-
-		void ChangeDatabase(string name)
-		{
-			db.ChangeDatabase(name);
-			FlushDone(true);
-			w.EnvChange(1, name, database);
-			database = name;
+			return false;
 		}
 
 		// ---- Result sets ----
@@ -558,7 +505,8 @@ namespace TdsServer
 			return fmtOnly ? 0 : rows.Count;
 		}
 
-		/// <summary>The SQL Server type a MariaDB column comes back as. Integer expressions (COUNT(*),
+		/// <summary>The SQL Server type a MariaDB column comes back as, by the .NET type MySqlConnector reads
+		/// it as: those of the project's columns and expressions only. Integer expressions (COUNT(*),
 		/// literals, SUM of integers), which MariaDB types BIGINT or DECIMAL, come back as int when their
 		/// values fit, as in T-SQL.</summary>
 		static Column MapColumn(MySqlDbColumn s, List<object[]> rows, int index)
@@ -569,119 +517,47 @@ namespace TdsServer
 			c.BaseColumn = string.IsNullOrEmpty(s.BaseColumnName) ? s.ColumnName : s.BaseColumnName;
 			c.IsExpression = string.IsNullOrEmpty(s.BaseTableName);
 			c.IsKey = s.IsKey == true;
-			bool fitsInt = rows.All(r => r[index] == null || FitsInt(r[index]));
-			switch (s.ProviderType)
+			bool fitsInt = c.IsExpression && rows.All(r => r[index] == null || FitsInt(r[index]));
+			Type type = s.DataType;
+			if (type == typeof(int) || type == typeof(long) || type == typeof(ulong))
 			{
-				case MySqlDbType.Bool:
-					c.Type = Tds.BitN;
-					c.Size = 1;
-					break;
-				case MySqlDbType.Bit:
-					c.Type = s.ColumnSize == 1 ? Tds.BitN : Tds.IntN;
-					c.Size = s.ColumnSize == 1 ? 1 : 8;
-					break;
-				case MySqlDbType.Byte:
-				case MySqlDbType.UByte:
-					c.Type = Tds.IntN;
-					c.Size = 1;
-					break;
-				case MySqlDbType.Int16:
-				case MySqlDbType.Year:
-					c.Type = Tds.IntN;
-					c.Size = 2;
-					break;
-				case MySqlDbType.UInt16:
-				case MySqlDbType.Int24:
-				case MySqlDbType.UInt24:
-				case MySqlDbType.Int32:
-					c.Type = Tds.IntN;
-					c.Size = 4;
-					break;
-				case MySqlDbType.UInt32:
-				case MySqlDbType.Int64:
-				case MySqlDbType.UInt64:
-					// An expression of display width 20 keeps a BIGINT column's type (MAX(id) of a bigint);
-					// COUNT(*) (width 21), literals and arithmetic are int in T-SQL.
-					c.Type = Tds.IntN;
-					c.Size = c.IsExpression && fitsInt && s.ColumnSize != 20 ? 4 : 8;
-					break;
-				case MySqlDbType.Decimal:
-				case MySqlDbType.NewDecimal:
-					if (c.IsExpression && s.NumericScale == 0 && s.NumericPrecision == 1)
-					{
-						// CAST(x AS bit), see Sql.CastTypes.
-						c.Type = Tds.BitN;
-						c.Size = 1;
-					}
-					else if (c.IsExpression && s.NumericScale == 0 && (s.NumericPrecision == 3
-						|| s.NumericPrecision == 5 || s.NumericPrecision == 19))
-					{
-						// CAST(x AS tinyint / smallint / bigint), see Sql.CastTypes.
-						c.Type = Tds.IntN;
-						c.Size = s.NumericPrecision == 3 ? 1 : s.NumericPrecision == 5 ? 2 : 8;
-					}
-					else if (c.IsExpression && s.NumericScale == 0 && fitsInt)
-					{
-						c.Type = Tds.IntN;
-						c.Size = 4;
-					}
-					else
-					{
-						c.Type = Tds.DecimalN;
-						c.Precision = (byte)Math.Min(38, Math.Max(1, s.NumericPrecision ?? 18));
-						c.Scale = (byte)Math.Min(c.Precision, s.NumericScale ?? 0);
-					}
-					break;
-				case MySqlDbType.Float:
-					c.Type = Tds.FltN;
-					c.Size = 4;
-					break;
-				case MySqlDbType.Double:
-					c.Type = Tds.FltN;
-					c.Size = 8;
-					break;
-				case MySqlDbType.DateTime:
-				case MySqlDbType.Timestamp:
-				case MySqlDbType.Date:
-				case MySqlDbType.Newdate:
-					c.Type = Tds.DateTimN;
-					c.Size = 8;
-					break;
-				case MySqlDbType.Null:
-					c.Type = Tds.IntN;
-					c.Size = 4;
-					break;
-				case MySqlDbType.Binary:
-				case MySqlDbType.VarBinary:
-				case MySqlDbType.TinyBlob:
-				case MySqlDbType.Blob:
-				case MySqlDbType.MediumBlob:
-				case MySqlDbType.LongBlob:
-				case MySqlDbType.Geometry:
-				{
-					c.Type = Tds.BigVarBinary;
-					int longest = rows.Max(r => (r[index] as byte[])?.Length) ?? 0;
-					int size = Math.Max(Math.Max(1, s.ColumnSize ?? 0), longest);
-					c.Size = size <= 8000 ? size : 0xFFFF;
-					break;
-				}
-				default:
-				{
-					// Text of every kind (and TIME, JSON, ENUM, SET): nvarchar.
-					c.Type = Tds.NVarChar;
-					for (int r = 0; r < rows.Count; r++)
-					{
-						if (rows[r][index] != null && !(rows[r][index] is string))
-						{
-							rows[r][index] = rows[r][index] is byte[] b ? Encoding.UTF8.GetString(b)
-								: Convert.ToString(rows[r][index], CultureInfo.InvariantCulture);
-						}
-					}
-					int longest = rows.Max(r => (r[index] as string)?.Length) ?? 0;
-					int size = Math.Max(Math.Max(1, s.ColumnSize ?? 0), longest);
-					c.Size = size <= 4000 ? size * 2 : 0xFFFF;
-					break;
-				}
+				// An expression of display width 20 keeps a BIGINT column's type (MAX(id) of a bigint);
+				// COUNT(*) (width 21), literals and arithmetic are int in T-SQL.
+				c.Type = Tds.IntN;
+				c.Size = type == typeof(int) || (fitsInt && s.ColumnSize != 20) ? 4 : 8;
+			}
+			else if (type == typeof(decimal) && c.IsExpression && s.NumericScale == 0 && s.NumericPrecision == 1)
+			{
+				// CAST(x AS bit), see Sql.RewriteCast.
+				c.Type = Tds.BitN;
+				c.Size = 1;
+			}
+			else if (type == typeof(decimal) && s.NumericScale == 0 && fitsInt)
+			{
+				c.Type = Tds.IntN;
+				c.Size = 4;
+			}
+			else if (type == typeof(decimal))
+			{
+				c.Type = Tds.DecimalN;
+				c.Precision = (byte)Math.Min(38, Math.Max(1, s.NumericPrecision ?? 18));
+				c.Scale = (byte)Math.Min(c.Precision, s.NumericScale ?? 0);
+			}
+			else if (type == typeof(DateTime))
+			{
+				c.Type = Tds.DateTimN;
+				c.Size = 8;
+			}
+			else if (type == typeof(string))
+			{
+				c.Type = Tds.NVarChar;
+				int longest = rows.Max(r => (r[index] as string)?.Length) ?? 0;
+				int size = Math.Max(Math.Max(1, s.ColumnSize ?? 0), longest);
+				c.Size = size <= 4000 ? size * 2 : 0xFFFF;
+			}
+			else
+			{
+				throw new NotSupportedException("TdsServer: column type " + s.DataTypeName);
 			}
 			if (s.AllowDBNull != false || rows.Any(r => r[index] == null))
 			{
@@ -701,25 +577,12 @@ namespace TdsServer
 
 		static bool FitsInt(object v)
 		{
-			switch (v)
+			if (!(v is int || v is long || v is ulong || v is decimal))
 			{
-				case long l:
-					return l >= int.MinValue && l <= int.MaxValue;
-				case ulong u:
-					return u <= int.MaxValue;
-				case decimal d:
-					return d >= int.MinValue && d <= int.MaxValue && d == Math.Truncate(d);
-				case int _:
-				case short _:
-				case byte _:
-				case sbyte _:
-				case ushort _:
-					return true;
-				case uint ui:
-					return ui <= int.MaxValue;
-				default:
-					return false;
+				return false;
 			}
+			decimal d = Convert.ToDecimal(v);
+			return d >= int.MinValue && d <= int.MaxValue && d == Math.Truncate(d);
 		}
 
 		/// <summary>Browse mode (SET NO_BROWSETABLE ON, which SqlClient sends for CommandBehavior.KeyInfo):
@@ -771,48 +634,17 @@ namespace TdsServer
 			int request = r.UShort();
 			try
 			{
-				switch (request)
+				if (request == 5)
 				{
-					case 5:
-					{
-						int isolation = r.Byte();
-						r.BVarChar();
-						Begin(isolation);
-						break;
-					}
-					case 7:
-					case 8:
-					{
-						string name = r.BVarChar();
-						bool beginAgain = !r.AtEnd && (r.Byte() & 0x01) != 0;
-						if (request == 8 && name != "" && tranCount > 0)
-						{
-							RollbackTo(name);
-							break;
-						}
-						if (request == 7)
-						{
-							tranCount = Math.Min(tranCount, 1);
-							Commit();
-						}
-						else
-						{
-							Rollback();
-						}
-						if (beginAgain)
-						{
-							int isolation = r.Byte();
-							Begin(isolation);
-						}
-						break;
-					}
-					case 9:
-						Run("SAVEPOINT " + r.BVarChar());
-						break;
-					default:
-						Error(50000, "TdsServer: unsupported transaction manager request " + request);
-						w.Done(0xFD, Tds.DoneError, 0, 0);
-						return;
+					Begin(r.Byte());
+				}
+				else if (request == 7 || request == 8)
+				{
+					End(request == 7);
+				}
+				else
+				{
+					throw new NotSupportedException("TdsServer: transaction manager request " + request);
 				}
 				w.Done(0xFD, 0, 0, 0);
 			}
@@ -827,55 +659,26 @@ namespace TdsServer
 			null, "READ UNCOMMITTED", "READ COMMITTED", "REPEATABLE READ", "SERIALIZABLE", "REPEATABLE READ"
 		};
 
-		/// <summary>BEGIN TRAN: a nested one only counts (as @@TRANCOUNT does).</summary>
 		void Begin(int isolation)
 		{
-			if (tranCount > 0)
-			{
-				tranCount++;
-				return;
-			}
 			if (isolation > 0 && isolation < Isolations.Length)
 			{
 				Run("SET TRANSACTION ISOLATION LEVEL " + Isolations[isolation]);
 			}
 			Run("START TRANSACTION");
-			tranCount = 1;
+			inTran = true;
 			descriptor = System.Threading.Interlocked.Increment(ref descriptors);
-			FlushDone(true);
 			w.EnvChangeBytes(8, BitConverter.GetBytes(descriptor), new byte[0]);
 		}
 
-		void Commit()
+		void End(bool commit)
 		{
-			if (tranCount > 1)
+			Run(commit ? "COMMIT" : "ROLLBACK");
+			if (inTran)
 			{
-				tranCount--;
-				return;
+				w.EnvChangeBytes(commit ? (byte)9 : (byte)10, new byte[0], BitConverter.GetBytes(descriptor));
 			}
-			Run("COMMIT");
-			if (tranCount == 1)
-			{
-				FlushDone(true);
-				w.EnvChangeBytes(9, new byte[0], BitConverter.GetBytes(descriptor));
-			}
-			tranCount = 0;
-		}
-
-		void Rollback()
-		{
-			Run("ROLLBACK");
-			if (tranCount > 0)
-			{
-				FlushDone(true);
-				w.EnvChangeBytes(10, new byte[0], BitConverter.GetBytes(descriptor));
-			}
-			tranCount = 0;
-		}
-
-		void RollbackTo(string name)
-		{
-			Run("ROLLBACK TO SAVEPOINT " + name);
+			inTran = false;
 		}
 
 		// ---- RPC ----
@@ -936,43 +739,11 @@ namespace TdsServer
 			Program.Log("rpc: " + proc + "(" + string.Join(", ", pars.Select(x => x.Name + "=" + x.Value)) + ")");
 			var outputs = new List<KeyValuePair<Param, object>>();
 			int status = 0;
-			if (proc.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase))
+			if (proc == "sp_executesql")
 			{
-				string text = (string)pars[0].Value;
-				var values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
-				var outs = pars.Skip(2).Where(x => x.Output).ToList();
-				foreach (Param x in pars.Skip(2))
-				{
-					if (x.Output)
-					{
-						// Output parameters live in MariaDB user variables of the same name.
-						Run("SET " + x.Name + " = " + Sql.Literal(x.Value));
-					}
-					else
-					{
-						values[x.Name] = x.Value;
-					}
-				}
-				// SET options inside sp_executesql last until it ends, as in SQL Server.
-				bool[] saved = { browse, fmtOnly, noCount };
-				try
-				{
-					ExecuteText(text, values, 0xFF);
-				}
-				finally
-				{
-					browse = saved[0];
-					fmtOnly = saved[1];
-					noCount = saved[2];
-				}
-				if (outs.Count > 0)
-				{
-					object[] got = Row("SELECT " + string.Join(", ", outs.Select(x => x.Name)));
-					for (int i = 0; i < outs.Count; i++)
-					{
-						outputs.Add(new KeyValuePair<Param, object>(outs[i], got[i]));
-					}
-				}
+				// The statement, the declarations of its parameters, then their values.
+				ExecuteText((string)pars[0].Value, pars.Skip(2).ToDictionary(x => x.Name, x => x.Value,
+					StringComparer.OrdinalIgnoreCase), 0xFF);
 			}
 			else
 			{
@@ -1029,29 +800,20 @@ namespace TdsServer
 						reader.IsDBNull(1) ? "IN" : reader.GetString(1)));
 				}
 			}
-			// Match the call's parameters to the routine's by name (without '@'), else by position.
+			// Match the call's parameters to the routine's by name (without '@').
 			var args = new Param[declared.Count];
-			for (int i = 0; i < pars.Count; i++)
+			foreach (Param x in pars)
 			{
-				string n = pars[i].Name.TrimStart('@');
-				int at = n == "" ? i : declared.FindIndex(d => d.Key.Equals(n, StringComparison.OrdinalIgnoreCase));
-				if (at < 0 && i < args.Length && declared.Count == pars.Count)
+				int at = declared.FindIndex(d => d.Key.Equals(x.Name.TrimStart('@'), StringComparison.OrdinalIgnoreCase));
+				if (at < 0)
 				{
-					at = i;
+					throw new TdsError(8145, x.Name + " is not a parameter for procedure " + name + ".");
 				}
-				if (at >= 0 && at < args.Length)
-				{
-					args[at] = pars[i];
-				}
-			}
-			if (fmtOnly)
-			{
-				return 0;
+				args[at] = x;
 			}
 			if (string.Equals((string)type, "FUNCTION", StringComparison.OrdinalIgnoreCase))
 			{
 				object v = Scalar("SELECT " + name + "(" + string.Join(", ", args.Select(a => Sql.Literal(a?.Value))) + ")");
-				lastCount = 1;
 				return v == null || v is DBNull ? 0 : Convert.ToInt32(v, CultureInfo.InvariantCulture);
 			}
 			var list = new List<string>();
@@ -1087,59 +849,7 @@ namespace TdsServer
 		/// <summary>RETURNVALUE (0xAC) of an output parameter, typed as the client declared it.</summary>
 		void ReturnValue(int ordinal, Param p, object value)
 		{
-			var c = new Column { Flags = Tds.FlagNullable };
-			switch (p.Type)
-			{
-				case Tds.IntN:
-				case Tds.BitN:
-				case Tds.FltN:
-					c.Type = p.Type;
-					c.Size = p.Size;
-					break;
-				case Tds.Int1:
-				case Tds.Int2:
-				case Tds.Int4:
-				case Tds.Int8:
-					c.Type = Tds.IntN;
-					c.Size = p.Size;
-					break;
-				case Tds.DecimalN:
-				case Tds.NumericN:
-					c.Type = Tds.DecimalN;
-					c.Precision = p.Precision;
-					c.Scale = p.Scale;
-					break;
-				case Tds.DateTimN:
-				case Tds.DateTime2:
-				case Tds.Date:
-				case Tds.DateTime:
-					c.Type = Tds.DateTimN;
-					c.Size = 8;
-					break;
-				case Tds.BigVarBinary:
-				case Tds.BigBinary:
-				case Tds.Image:
-					c.Type = Tds.BigVarBinary;
-					c.Size = p.Size == 0xFFFF || p.Type == Tds.Image ? 0xFFFF : 8000;
-					if (value is string sv)
-					{
-						value = Encoding.UTF8.GetBytes(sv);
-					}
-					break;
-				default:
-					c.Type = Tds.NVarChar;
-					c.Size = p.Size == 0xFFFF || p.Type == Tds.NText || p.Type == Tds.Text ? 0xFFFF : 8000;
-					if (value != null && !(value is string))
-					{
-						value = value is byte[] b ? Encoding.UTF8.GetString(b)
-							: Convert.ToString(value, CultureInfo.InvariantCulture);
-					}
-					break;
-			}
-			if (c.Type == Tds.BitN && value is string bs)
-			{
-				value = bs != "0";
-			}
+			var c = new Column { Type = p.Type, Size = p.Size, Precision = p.Precision, Scale = p.Scale, Flags = Tds.FlagNullable };
 			w.Byte(0xAC);
 			w.UShort(ordinal);
 			w.BVarChar(p.Name);
@@ -1150,170 +860,48 @@ namespace TdsServer
 			w.Value(c, value);
 		}
 
-		/// <summary>Reads a parameter: B_VARCHAR name, status, TYPE_INFO and value (2.2.6.6).</summary>
+		/// <summary>Reads a parameter: B_VARCHAR name, status, TYPE_INFO and value (2.2.6.6). Only the types
+		/// that SqlClient sends for the project's values: int and bigint, decimal, datetime and nvarchar.</summary>
 		static Param ReadParam(TdsReader r)
 		{
 			var p = new Param();
 			p.Name = r.BVarChar();
 			p.Output = (r.Byte() & 0x01) != 0;
 			p.Type = r.Byte();
-			Encoding text = null;
+			byte[] data;
 			switch (p.Type)
 			{
-				case Tds.Int1:
-				case Tds.Bit:
-					p.Size = 1;
-					break;
-				case Tds.Int2:
-					p.Size = 2;
-					break;
-				case Tds.Int4:
-				case Tds.DateTim4:
-				case Tds.Flt4:
-				case Tds.Money4:
-					p.Size = 4;
-					break;
-				case Tds.Int8:
-				case Tds.DateTime:
-				case Tds.Flt8:
-				case Tds.Money:
-					p.Size = 8;
-					break;
 				case Tds.IntN:
-				case Tds.BitN:
-				case Tds.FltN:
-				case Tds.MoneyN:
 				case Tds.DateTimN:
-				case Tds.Guid:
 					p.Size = r.Byte();
+					data = r.Bytes(r.Byte());
 					break;
-				case Tds.DecimalN:
 				case Tds.NumericN:
 					p.Size = r.Byte();
 					p.Precision = r.Byte();
 					p.Scale = r.Byte();
-					break;
-				case Tds.Date:
-					break;
-				case Tds.Time:
-				case Tds.DateTime2:
-				case Tds.DateTimeOffset:
-					p.Scale = r.Byte();
-					break;
-				case Tds.BigVarChar:
-				case Tds.BigChar:
-					p.Size = r.UShort();
-					text = CodePage(r.Bytes(5));
+					data = r.Bytes(r.Byte());
 					break;
 				case Tds.NVarChar:
-				case Tds.NChar:
+				{
 					p.Size = r.UShort();
 					r.Bytes(5);
-					text = Encoding.Unicode;
-					break;
-				case Tds.BigVarBinary:
-				case Tds.BigBinary:
-					p.Size = r.UShort();
-					break;
-				case Tds.Text:
-					p.Size = r.Int();
-					text = CodePage(r.Bytes(5));
-					break;
-				case Tds.NText:
-					p.Size = r.Int();
-					r.Bytes(5);
-					text = Encoding.Unicode;
-					break;
-				case Tds.Image:
-					p.Size = r.Int();
-					break;
-				case Tds.Xml:
-					if (r.Byte() != 0)
-					{
-						r.BVarChar();
-						r.BVarChar();
-						r.Chars(r.UShort());
-					}
-					p.Size = 0xFFFF;
-					text = Encoding.Unicode;
-					break;
+					int n = p.Size == 0xFFFF ? 0 : r.UShort();
+					data = p.Size == 0xFFFF ? r.Plp() : n == 0xFFFF ? null : r.Bytes(n);
+					p.Value = data == null ? null : Encoding.Unicode.GetString(data);
+					return p;
+				}
 				default:
-					throw new NotSupportedException("parameter type 0x" + p.Type.ToString("X2"));
+					throw new NotSupportedException("TdsServer: parameter type 0x" + p.Type.ToString("X2"));
 			}
-			byte[] data = ReadValueBytes(r, p);
-			if (data == null)
-			{
-				p.Value = null;
-			}
-			else if (text != null)
-			{
-				p.Value = text.GetString(data);
-			}
-			else
-			{
-				p.Value = Decode(p, data);
-			}
+			p.Value = data.Length == 0 ? null : Decode(p, data);
 			return p;
-		}
-
-		/// <summary>A value's bytes (null for NULL), by the length rule of its type.</summary>
-		static byte[] ReadValueBytes(TdsReader r, Param p)
-		{
-			switch (p.Type)
-			{
-				case Tds.Int1:
-				case Tds.Bit:
-				case Tds.Int2:
-				case Tds.Int4:
-				case Tds.DateTim4:
-				case Tds.Flt4:
-				case Tds.Money4:
-				case Tds.Int8:
-				case Tds.DateTime:
-				case Tds.Flt8:
-				case Tds.Money:
-					return r.Bytes(p.Size);
-				case Tds.BigVarChar:
-				case Tds.BigChar:
-				case Tds.NVarChar:
-				case Tds.NChar:
-				case Tds.BigVarBinary:
-				case Tds.BigBinary:
-				case Tds.Xml:
-				{
-					if (p.Size == 0xFFFF)
-					{
-						return r.Plp();
-					}
-					int n = r.UShort();
-					return n == 0xFFFF ? null : r.Bytes(n);
-				}
-				case Tds.Text:
-				case Tds.NText:
-				case Tds.Image:
-				{
-					int n = r.Int();
-					return n == -1 ? null : r.Bytes(n);
-				}
-				default:
-				{
-					int n = r.Byte();
-					return n == 0 ? null : r.Bytes(n);
-				}
-			}
 		}
 
 		static object Decode(Param p, byte[] d)
 		{
 			switch (p.Type)
 			{
-				case Tds.Bit:
-				case Tds.BitN:
-					return d[0] != 0;
-				case Tds.Int1:
-				case Tds.Int2:
-				case Tds.Int4:
-				case Tds.Int8:
 				case Tds.IntN:
 					switch (d.Length)
 					{
@@ -1326,31 +914,12 @@ namespace TdsServer
 						default:
 							return BitConverter.ToInt64(d, 0);
 					}
-				case Tds.Flt4:
-				case Tds.Flt8:
-				case Tds.FltN:
-					return d.Length == 4 ? BitConverter.ToSingle(d, 0) : BitConverter.ToDouble(d, 0);
-				case Tds.Money:
-				case Tds.Money4:
-				case Tds.MoneyN:
-				{
-					long units = d.Length == 4 ? BitConverter.ToInt32(d, 0)
-						: ((long)BitConverter.ToInt32(d, 0) << 32) | BitConverter.ToUInt32(d, 4);
-					return units / 10000m;
-				}
-				case Tds.DateTim4:
-				case Tds.DateTime:
 				case Tds.DateTimN:
-					if (d.Length == 4)
-					{
-						return new DateTime(1900, 1, 1).AddDays(BitConverter.ToUInt16(d, 0))
-							.AddMinutes(BitConverter.ToUInt16(d, 2));
-					}
 					return new DateTime(1900, 1, 1).AddDays(BitConverter.ToInt32(d, 0))
 						.AddTicks((long)Math.Round(BitConverter.ToUInt32(d, 4) * (TimeSpan.TicksPerSecond / 300.0)));
-				case Tds.DecimalN:
-				case Tds.NumericN:
+				default:
 				{
+					// NumericN: a sign byte and the value times 10^scale, little-endian.
 					var mag = new BigInteger(d.AsSpan(1), true);
 					decimal v = (decimal)mag;
 					for (int i = 0; i < p.Scale; i++)
@@ -1359,52 +928,7 @@ namespace TdsServer
 					}
 					return d[0] == 0 ? -v : v;
 				}
-				case Tds.Guid:
-					return new Guid(d);
-				case Tds.BigVarBinary:
-				case Tds.BigBinary:
-				case Tds.Image:
-					return d;
-				case Tds.Date:
-					return DateOf(d, 0);
-				case Tds.Time:
-					return TimeOf(d, 0, d.Length, p.Scale);
-				case Tds.DateTime2:
-					return DateOf(d, d.Length - 3) + TimeOf(d, 0, d.Length - 3, p.Scale);
-				case Tds.DateTimeOffset:
-				{
-					DateTime utc = DateOf(d, d.Length - 5) + TimeOf(d, 0, d.Length - 5, p.Scale);
-					return utc.AddMinutes(BitConverter.ToInt16(d, d.Length - 2));
-				}
-				default:
-					throw new NotSupportedException("parameter type 0x" + p.Type.ToString("X2"));
 			}
-		}
-
-		static DateTime DateOf(byte[] d, int at)
-		{
-			return DateTime.MinValue.AddDays(d[at] | (d[at + 1] << 8) | (d[at + 2] << 16));
-		}
-
-		static TimeSpan TimeOf(byte[] d, int at, int length, int scale)
-		{
-			long units = 0;
-			for (int i = length - 1; i >= 0; i--)
-			{
-				units = (units << 8) | d[at + i];
-			}
-			for (int i = scale; i < 7; i++)
-			{
-				units *= 10;
-			}
-			return TimeSpan.FromTicks(units);
-		}
-
-		/// <summary>The encoding of varchar data in a collation: UTF-8 when flagged, else code page 1252,
-		/// that of the collation this server tells the client.</summary>
-		static Encoding CodePage(byte[] collation)
-		{
-			return (collation[3] & 0x04) != 0 ? Encoding.UTF8 : Encoding.GetEncoding(1252);
 		}
 	}
 

@@ -1,3 +1,5 @@
+// Part of the SQL Server stand-in (stubs/TdsServer, see Program.cs): the T-SQL text it is sent, and
+// the rewrites into what MariaDB runs.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -192,138 +194,44 @@ namespace TdsServer
 			return stmt.FindAll(Significant);
 		}
 
-		static readonly HashSet<string> StatementStarts = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
-		{
-			"INSERT", "UPDATE", "DELETE", "DECLARE", "EXEC", "EXECUTE", "BEGIN", "COMMIT", "ROLLBACK",
-			"SAVE", "PRINT", "USE", "CREATE", "DROP", "ALTER", "TRUNCATE"
-		};
-
-		/// <summary>Splits a batch into statements. T-SQL needs no ';' between statements (Entity
-		/// Framework sends "insert ... values (...) select ... where @@ROWCOUNT > 0"), so besides ';' a
-		/// statement also ends where a keyword at parenthesis depth 0 can only start a new one.</summary>
+		/// <summary>Splits a batch into statements. T-SQL needs no ';' between statements: SqlClient sends
+		/// "SET FMTONLY ON;SELECT * FROM t SET FMTONLY OFF;", so besides ';' a statement also ends before a
+		/// SET at parenthesis depth 0 that is not an UPDATE's. CREATE PROCEDURE or FUNCTION is the whole
+		/// batch, as in T-SQL: the ';' of its body do not end it.</summary>
 		public static List<List<Tok>> Split(List<Tok> toks)
 		{
 			var result = new List<List<Tok>>();
-			if (IsRoutineDefinition(toks))
+			List<Tok> words = Words(toks);
+			if (words.Count > 1 && words[0].Is("CREATE") && (words[1].Is("PROCEDURE") || words[1].Is("FUNCTION")))
 			{
-				// As in T-SQL, CREATE PROCEDURE, FUNCTION, TRIGGER or VIEW is the whole batch: its body's
-				// ';' do not end it.
 				result.Add(toks);
 				return result;
 			}
 			var current = new List<Tok>();
 			int depth = 0;
-			string first = null;
-			Tok previous = null;
-			bool sawValues = false;
 			foreach (Tok t in toks)
 			{
-				if (t.Kind == Kind.Punct && t.Text == ";" && depth == 0)
+				depth += t.Text == "(" ? 1 : t.Text == ")" ? -1 : 0;
+				if (depth == 0 && (t.Text == ";" || (t.Is("SET") && !FirstWord(current).Equals("UPDATE"))))
 				{
-					Flush(result, ref current, ref first, ref sawValues, ref previous);
-					continue;
+					Flush(result, ref current);
 				}
-				if (Significant(t))
+				if (t.Text != ";")
 				{
-					if (t.Kind == Kind.Word && depth == 0 && first != null && StartsNew(t, first, previous, sawValues))
-					{
-						Flush(result, ref current, ref first, ref sawValues, ref previous);
-					}
-					if (first == null)
-					{
-						first = t.Kind == Kind.Word ? t.Text.ToUpperInvariant() : t.Text;
-					}
-					if (t.Kind == Kind.Punct && t.Text == "(")
-					{
-						depth++;
-					}
-					else if (t.Kind == Kind.Punct && t.Text == ")")
-					{
-						depth--;
-					}
-					else if (depth == 0 && (t.Is("VALUES") || (t.Is("SELECT") && first == "INSERT")))
-					{
-						// For INSERT: its rows are given, a further SELECT starts a new statement.
-						sawValues = true;
-					}
-					previous = t;
+					current.Add(t);
 				}
-				current.Add(t);
 			}
-			Flush(result, ref current, ref first, ref sawValues, ref previous);
+			Flush(result, ref current);
 			return result;
 		}
 
-		static bool IsRoutineDefinition(List<Tok> toks)
-		{
-			List<Tok> words = Words(toks);
-			if (words.Count == 0 || !(words[0].Is("CREATE") || words[0].Is("ALTER")))
-			{
-				return false;
-			}
-			for (int i = 1; i < Math.Min(words.Count, 8); i++)
-			{
-				if (words[i].Is("PROCEDURE") || words[i].Is("PROC") || words[i].Is("FUNCTION")
-					|| words[i].Is("TRIGGER") || words[i].Is("VIEW") || words[i].Is("EVENT"))
-				{
-					return true;
-				}
-			}
-			return false;
-		}
-
-		static bool StartsNew(Tok t, string first, Tok previous, bool sawValues)
-		{
-			string prev = previous == null || previous.Kind != Kind.Word ? "" : previous.Text.ToUpperInvariant();
-			if (t.Is("SELECT"))
-			{
-				if (prev == "UNION" || prev == "ALL" || prev == "EXCEPT" || prev == "INTERSECT"
-					|| prev == "DISTINCT" || (previous != null && previous.Text == "("))
-				{
-					return false;
-				}
-				// INSERT ... SELECT and the SELECT of a CTE go on; after INSERT ... VALUES (...) or
-				// INSERT ... SELECT a new one starts.
-				if (first == "INSERT")
-				{
-					return sawValues;
-				}
-				return first != "WITH" && first != "CREATE" && first != "DECLARE";
-			}
-			if (t.Is("SET"))
-			{
-				return first != "UPDATE" && prev != "CHARACTER" && first != "ALTER" && first != "CREATE";
-			}
-			if (t.Is("UPDATE") && (prev == "FOR" || prev == "KEY"))
-			{
-				return false;
-			}
-			if ((t.Is("BEGIN") || t.Is("COMMIT") || t.Is("ROLLBACK")) && (first == "BEGIN" || first == "CREATE"))
-			{
-				return false;
-			}
-			if (t.Is("DELETE") && prev == "ON")
-			{
-				return false;
-			}
-			if ((t.Is("INSERT") || t.Is("DELETE") || t.Is("UPDATE")) && first == "CREATE")
-			{
-				return false;
-			}
-			return StatementStarts.Contains(t.Text);
-		}
-
-		static void Flush(List<List<Tok>> result, ref List<Tok> current, ref string first, ref bool sawValues,
-			ref Tok previous)
+		static void Flush(List<List<Tok>> result, ref List<Tok> current)
 		{
 			if (current.Exists(Significant))
 			{
 				result.Add(current);
 			}
 			current = new List<Tok>();
-			first = null;
-			sawValues = false;
-			previous = null;
 		}
 
 		/// <summary>Index of the next significant token at or after i, or -1.</summary>
@@ -351,9 +259,9 @@ namespace TdsServer
 			return -1;
 		}
 
-		/// <summary>Rewrites a statement's T-SQL into what MariaDB runs: what MariaDB lacks only.
-		/// lastCount stands for @@ROWCOUNT, tranCount for @@TRANCOUNT.</summary>
-		public static string Rewrite(List<Tok> stmt, long lastCount, int tranCount)
+		/// <summary>Rewrites a statement's T-SQL into what MariaDB runs: only what the project's callers
+		/// send and MariaDB lacks.</summary>
+		public static string Rewrite(List<Tok> stmt)
 		{
 			var t = new List<Tok>(stmt);
 			for (int i = 0; i < t.Count; i++)
@@ -361,159 +269,61 @@ namespace TdsServer
 				Tok k = t[i];
 				int n = Next(t, i + 1);
 				bool call = n >= 0 && t[n].Text == "(";
+				bool dot = n == i + 1 && t[n].Text == ".";
 				// [dbo]. and dbo. prefixes: MariaDB has no schemas inside a database.
-				if ((k.Is("dbo") || (k.Kind == Kind.Ident && k.Name.Equals("dbo", StringComparison.OrdinalIgnoreCase)))
-					&& n == i + 1 && t[n].Text == ".")
+				if ((k.Is("dbo") || (k.Kind == Kind.Ident && k.Name.Equals("dbo", StringComparison.OrdinalIgnoreCase))) && dot)
 				{
 					t.RemoveRange(i, 2);
 					i--;
-					continue;
 				}
-				if (k.Kind == Kind.Var && k.Text.Equals("@@ROWCOUNT", StringComparison.OrdinalIgnoreCase))
+				else if (k.Kind == Kind.Var && !k.Text.StartsWith("@@"))
 				{
-					t[i] = new Tok(Kind.Number, lastCount.ToString(CultureInfo.InvariantCulture));
+					// Not a bound parameter: a variable that no DECLARE made (the stand-in runs none), as SQL Server says.
+					throw new TdsError(137, "Must declare the scalar variable \"" + k.Text + "\".");
 				}
-				else if (k.Kind == Kind.Var && k.Text.Equals("@@TRANCOUNT", StringComparison.OrdinalIgnoreCase))
+				else if (call && k.Is("getdate") && Next(t, n + 1) == n + 1 && t[n + 1].Text == ")")
 				{
-					t[i] = new Tok(Kind.Number, tranCount.ToString(CultureInfo.InvariantCulture));
-				}
-				else if (call && (k.Is("getdate") || k.Is("getutcdate") || k.Is("sysdatetime")))
-				{
-					int close = Next(t, n + 1);
-					if (close >= 0 && t[close].Text == ")")
-					{
-						// now(3): datetime keeps milliseconds.
-						t[i] = new Tok(Kind.Word, k.Is("getutcdate") ? "utc_timestamp(3" : "now(3");
-						t.RemoveRange(n, close - n);
-					}
-				}
-				else if (call && k.Is("db_name"))
-				{
-					t[i] = new Tok(Kind.Word, "database");
-				}
-				else if (call && k.Is("newid"))
-				{
-					t[i] = new Tok(Kind.Word, "uuid");
+					// now(3): datetime keeps milliseconds.
+					t[i] = new Tok(Kind.Word, "now(3");
+					t.RemoveAt(n);
 				}
 				else if (call && k.Is("schema_name"))
 				{
 					// A database stands for SQL Server's dbo schema.
 					t[i] = new Tok(Kind.Word, "database");
 				}
-				else if (call && k.Is("convert"))
-				{
-					RewriteConvert(t, i, n);
-				}
 				else if (call && k.Is("cast"))
 				{
 					RewriteCast(t, i, n);
 				}
-				else if (k.Is("DELETE") && Previous(t, i - 1) < 0 && n >= 0 && !t[n].Is("FROM") && !t[n].Is("TOP"))
+				else if (k.Is("DELETE") && Previous(t, i - 1) < 0 && n >= 0 && !t[n].Is("FROM"))
 				{
 					// DELETE [FROM] t: FROM is optional in T-SQL (Entity Framework leaves it out).
 					t.Insert(i + 1, new Tok(Kind.Word, " FROM"));
-				}
-				else if (call && k.Is("scope_identity"))
-				{
-					t[i] = new Tok(Kind.Word, "last_insert_id");
-				}
-				else if (call && k.Is("isnull"))
-				{
-					t[i] = new Tok(Kind.Word, "ifnull");
-				}
-				else if (call && k.Is("len"))
-				{
-					t[i] = new Tok(Kind.Word, "char_length");
 				}
 				else if (call && k.Is("identity"))
 				{
 					// Column definition identity(seed, increment) of CREATE TABLE.
 					int close = t.FindIndex(n, x => x.Text == ")");
-					if (close > 0)
-					{
-						t[i] = new Tok(Kind.Word, "AUTO_INCREMENT");
-						t.RemoveRange(n, close - n + 1);
-					}
-				}
-				else if (k.Is("DEFAULT") && n >= 0 && t[n].Is("VALUES"))
-				{
-					// INSERT INTO t DEFAULT VALUES.
-					t[i] = new Tok(Kind.Word, "() VALUES ()");
-					t.RemoveRange(i + 1, n - i);
+					t[i] = new Tok(Kind.Word, "AUTO_INCREMENT");
+					t.RemoveRange(n, close - n + 1);
 				}
 				else if (k.Is("rows"))
 				{
 					// ROWS is reserved in MariaDB: quote it where it is a name (an alias or a qualifier).
 					int p = Previous(t, i - 1);
-					bool alias = p >= 0 && (t[p].Text == ")" || t[p].Is("AS"));
-					bool qualifier = n == i + 1 && t[n].Text == ".";
-					if (alias || qualifier)
+					if ((p >= 0 && (t[p].Text == ")" || t[p].Is("AS"))) || dot)
 					{
 						t[i] = new Tok(Kind.Ident, "`rows`");
 					}
 				}
 			}
 			RewriteTop(t);
-			if (stmt.Count > 0 && (FirstWord(stmt) == "CREATE" || FirstWord(stmt) == "ALTER"))
-			{
-				RewriteTypes(t);
-			}
 			return Text(t);
 		}
 
-		/// <summary>CAST target types that MariaDB names otherwise. Integer types whose T-SQL type
-		/// SqlClient readers insist on (bit, tinyint, smallint, bigint) become DECIMAL(p,0) of a precision
-		/// that Session.MapColumn turns back into that type.</summary>
-		static readonly Dictionary<string, string> CastTypes = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
-		{
-			{ "datetime", "DATETIME(3)" },
-			{ "datetime2", "DATETIME(6)" },
-			{ "smalldatetime", "DATETIME" },
-			{ "date", "DATE" },
-			{ "time", "TIME" },
-			{ "int", "INTEGER" },
-			{ "bit", "DECIMAL(1,0)" },
-			{ "tinyint", "DECIMAL(3,0)" },
-			{ "smallint", "DECIMAL(5,0)" },
-			{ "bigint", "DECIMAL(19,0)" },
-			{ "float", "DOUBLE" },
-			{ "real", "FLOAT" },
-			{ "money", "DECIMAL(19,4)" },
-			{ "decimal", "DECIMAL" },
-			{ "numeric", "DECIMAL" },
-			{ "varchar", "CHAR" },
-			{ "nvarchar", "CHAR" },
-			{ "char", "CHAR" },
-			{ "nchar", "CHAR" },
-			{ "uniqueidentifier", "CHAR(36)" },
-			{ "varbinary", "BINARY" },
-			{ "binary", "BINARY" }
-		};
-
-		/// <summary>CAST(expr AS type) for a T-SQL type (with its length, if any); null when the type is
-		/// not one of CastTypes.</summary>
-		static string MakeCast(string expr, string type)
-		{
-			int length = type.IndexOf('(');
-			string name = (length > 0 ? type.Substring(0, length) : type).Trim();
-			string mapped;
-			if (!CastTypes.TryGetValue(name, out mapped))
-			{
-				return null;
-			}
-			if (length > 0 && !mapped.Contains('(') && !type.EndsWith("(max)", StringComparison.OrdinalIgnoreCase))
-			{
-				mapped += type.Substring(length);
-			}
-			if (name.Equals("bit", StringComparison.OrdinalIgnoreCase))
-			{
-				// Any non-zero value is 1.
-				expr = "(" + expr + ") <> 0";
-			}
-			return "CAST(" + expr + " AS " + mapped + ")";
-		}
-
-		/// <summary>CAST(expr AS type) with a T-SQL type that MariaDB lacks.</summary>
+		/// <summary>CAST(expr AS bit) (Entity Framework's boolean constants): any non-zero value is 1. As
+		/// MariaDB has no bit type, it becomes DECIMAL(1,0), which Session.MapColumn turns back into bit.</summary>
 		static void RewriteCast(List<Tok> t, int at, int open)
 		{
 			int depth = 0;
@@ -534,195 +344,42 @@ namespace TdsServer
 					asAt = k;
 				}
 			}
-			if (close < 0 || asAt < 0)
+			if (close < 0 || asAt < 0 || !Text(t.GetRange(asAt + 1, close - asAt - 1)).Trim().Equals("bit", StringComparison.OrdinalIgnoreCase))
 			{
 				return;
 			}
-			string cast = MakeCast(Text(t.GetRange(open + 1, asAt - open - 1)).Trim(),
-				Text(t.GetRange(asAt + 1, close - asAt - 1)).Trim());
-			if (cast != null)
-			{
-				t.RemoveRange(at, close - at + 1);
-				t.Insert(at, new Tok(Kind.Word, cast));
-			}
-		}
-
-		/// <summary>T-SQL CONVERT(type, expr [, style]) becomes CAST(expr AS type); MariaDB's own
-		/// CONVERT(expr, type) and CONVERT(expr USING charset) stay.</summary>
-		static void RewriteConvert(List<Tok> t, int at, int open)
-		{
-			int typeAt = Next(t, open + 1);
-			if (typeAt < 0 || t[typeAt].Kind != Kind.Word || !CastTypes.ContainsKey(t[typeAt].Text))
-			{
-				return;
-			}
-			// The top-level commas and the closing parenthesis.
-			var commas = new List<int>();
-			int depth = 0;
-			int close = -1;
-			for (int k = open; k < t.Count && close < 0; k++)
-			{
-				if (t[k].Text == "(")
-				{
-					depth++;
-				}
-				else if (t[k].Text == ")" && --depth == 0)
-				{
-					close = k;
-				}
-				else if (t[k].Text == "," && depth == 1)
-				{
-					commas.Add(k);
-				}
-			}
-			if (close < 0 || commas.Count == 0)
-			{
-				return;
-			}
-			int exprEnd = commas.Count > 1 ? commas[1] : close;
-			string cast = MakeCast(Text(t.GetRange(commas[0] + 1, exprEnd - commas[0] - 1)).Trim(),
-				Text(t.GetRange(typeAt, commas[0] - typeAt)).Trim());
+			string cast = "CAST((" + Text(t.GetRange(open + 1, asAt - open - 1)).Trim() + ") <> 0 AS DECIMAL(1,0))";
 			t.RemoveRange(at, close - at + 1);
 			t.Insert(at, new Tok(Kind.Word, cast));
 		}
 
-		/// <summary>T-SQL column types of CREATE and ALTER TABLE that MariaDB lacks or means otherwise.</summary>
-		static readonly Dictionary<string, string> Types = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
-		{
-			{ "float", "DOUBLE" },
-			{ "real", "FLOAT" },
-			{ "tinyint", "TINYINT UNSIGNED" },
-			{ "datetime2", "DATETIME(6)" },
-			{ "smalldatetime", "DATETIME" },
-			{ "uniqueidentifier", "CHAR(36)" },
-			{ "money", "DECIMAL(19,4)" },
-			{ "smallmoney", "DECIMAL(10,4)" },
-			{ "ntext", "LONGTEXT" },
-			{ "image", "LONGBLOB" }
-		};
-
-		static void RewriteTypes(List<Tok> t)
-		{
-			for (int i = 0; i < t.Count; i++)
-			{
-				string mapped;
-				int n = Next(t, i + 1);
-				if (t[i].Kind != Kind.Word)
-				{
-					continue;
-				}
-				// nvarchar(max), varchar(max), varbinary(max).
-				if (n >= 0 && t[n].Text == "(" && (t[i].Is("nvarchar") || t[i].Is("varchar") || t[i].Is("varbinary")))
-				{
-					int m = Next(t, n + 1);
-					int close = m < 0 ? -1 : Next(t, m + 1);
-					if (m >= 0 && t[m].Is("max") && close >= 0 && t[close].Text == ")")
-					{
-						t[i] = new Tok(Kind.Word, t[i].Is("varbinary") ? "LONGBLOB" : "LONGTEXT");
-						t.RemoveRange(i + 1, close - i);
-					}
-					continue;
-				}
-				if (Types.TryGetValue(t[i].Text, out mapped) && !(n >= 0 && t[n].Text == "("))
-				{
-					int p = Previous(t, i - 1);
-					// A type follows a column name; not a name itself.
-					if (p >= 0 && (t[p].Kind == Kind.Word || t[p].Kind == Kind.Ident) && !t[p].Is("TABLE"))
-					{
-						t[i] = new Tok(Kind.Word, mapped);
-					}
-				}
-			}
-		}
-
-		/// <summary>SELECT [DISTINCT] TOP n / TOP (n) [PERCENT] becomes LIMIT n at the end of that
-		/// SELECT: the end of the statement or the parenthesis closing its subquery. Also UPDATE and
-		/// DELETE TOP (n).</summary>
+		/// <summary>SELECT TOP n / TOP (n) becomes LIMIT n at the end of that SELECT: the end of the
+		/// statement or the parenthesis closing its subquery.</summary>
 		static void RewriteTop(List<Tok> t)
 		{
 			for (int i = 0; i < t.Count; i++)
 			{
-				if (!(t[i].Is("SELECT") || t[i].Is("UPDATE") || t[i].Is("DELETE")))
-				{
-					continue;
-				}
 				int j = Next(t, i + 1);
-				if (j >= 0 && (t[j].Is("DISTINCT") || t[j].Is("ALL")))
-				{
-					j = Next(t, j + 1);
-				}
-				if (j < 0 || !t[j].Is("TOP"))
+				int c = j < 0 ? -1 : Next(t, j + 1);
+				if (!t[i].Is("SELECT") || c < 0 || !t[j].Is("TOP"))
 				{
 					continue;
 				}
-				int topAt = j;
-				int c = Next(t, j + 1);
-				if (c < 0)
-				{
-					continue;
-				}
-				string count;
-				int end;
-				if (t[c].Text == "(")
-				{
-					int close = c;
-					int depth = 0;
-					for (; close < t.Count; close++)
-					{
-						if (t[close].Text == "(")
-						{
-							depth++;
-						}
-						else if (t[close].Text == ")" && --depth == 0)
-						{
-							break;
-						}
-					}
-					count = Text(t.GetRange(c + 1, close - c - 1)).Trim();
-					end = close;
-				}
-				else
-				{
-					count = t[c].Text;
-					end = c;
-				}
-				bool percent = false;
-				int after = Next(t, end + 1);
-				if (after >= 0 && t[after].Is("PERCENT"))
-				{
-					percent = true;
-					end = after;
-					after = Next(t, end + 1);
-				}
-				if (after >= 0 && t[after].Is("WITH"))
-				{
-					int ties = Next(t, after + 1);
-					if (ties >= 0 && t[ties].Is("TIES"))
-					{
-						end = ties;
-					}
-				}
-				t.RemoveRange(topAt, end - topAt + 1);
-				if (percent)
-				{
-					continue;
-				}
+				int end = t[c].Text == "(" ? t.FindIndex(c, x => x.Text == ")") : c;
+				string count = c == end ? t[c].Text : Text(t.GetRange(c + 1, end - c - 1));
+				t.RemoveRange(j, end - j + 1);
 				// The end of this SELECT: the ')' closing the parenthesis it is in, or the end.
-				int depthHere = 0;
-				int k = topAt;
+				int depth = 0;
+				int k = j;
 				for (; k < t.Count; k++)
 				{
 					if (t[k].Text == "(")
 					{
-						depthHere++;
+						depth++;
 					}
-					else if (t[k].Text == ")")
+					else if (t[k].Text == ")" && depth-- == 0)
 					{
-						if (depthHere == 0)
-						{
-							break;
-						}
-						depthHere--;
+						break;
 					}
 				}
 				t.Insert(k, new Tok(Kind.Word, " LIMIT " + count + " "));
@@ -737,30 +394,15 @@ namespace TdsServer
 				case null:
 				case DBNull _:
 					return "NULL";
-				case bool b:
-					return b ? "1" : "0";
 				case string s:
 					// sql_mode NO_BACKSLASH_ESCAPES is on: only the quote is doubled, as in T-SQL.
 					return "'" + s.Replace("'", "''") + "'";
-				case byte[] bytes:
-					return "X'" + Convert.ToHexString(bytes) + "'";
 				case DateTime dt:
 					return "CAST('" + dt.ToString("yyyy-MM-dd HH:mm:ss.ffffff", CultureInfo.InvariantCulture)
 						+ "' AS DATETIME(6))";
-				case DateTimeOffset dto:
-					return Literal(dto.DateTime);
-				case TimeSpan ts:
-					return "'" + ts.ToString("c", CultureInfo.InvariantCulture) + "'";
-				case Guid g:
-					return "'" + g.ToString() + "'";
-				case double d:
-					return d.ToString("R", CultureInfo.InvariantCulture);
-				case float f:
-					return f.ToString("R", CultureInfo.InvariantCulture);
-				case IFormattable x:
-					return x.ToString(null, CultureInfo.InvariantCulture);
 				default:
-					return Literal(v.ToString());
+					// The integers and decimal of the parameter types kept (Session.ReadParam).
+					return ((IFormattable)v).ToString(null, CultureInfo.InvariantCulture);
 			}
 		}
 
@@ -771,7 +413,7 @@ namespace TdsServer
 			foreach (Tok t in toks)
 			{
 				object v;
-				if (t.Kind == Kind.Var && !t.Text.StartsWith("@@") && values.TryGetValue(t.Text, out v))
+				if (t.Kind == Kind.Var && values.TryGetValue(t.Text, out v))
 				{
 					result.Add(new Tok(Kind.String, Literal(v)));
 				}

@@ -1,3 +1,4 @@
+// Part of the SQL Server stand-in (stubs/TdsServer, see Program.cs): the wire layer of [MS-TDS].
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -11,29 +12,21 @@ namespace TdsServer
 	static class Tds
 	{
 		// Packet types (2.2.3.1.1).
-		public const byte SqlBatch = 1, Rpc = 3, TabularResult = 4, Attention = 6, TransactionManager = 14,
-			Login7 = 16, PreLogin = 18;
+		public const byte SqlBatch = 1, Rpc = 3, TabularResult = 4, TransactionManager = 14, Login7 = 16, PreLogin = 18;
 
 		// Packet status bits.
-		public const byte StatusEom = 0x01, StatusResetConnection = 0x08, StatusResetConnectionSkipTran = 0x10;
+		public const byte StatusEom = 0x01, StatusResetConnection = 0x08;
 
-		// Data types (2.2.5.4).
-		public const byte Int1 = 0x30, Bit = 0x32, Int2 = 0x34, Int4 = 0x38, DateTim4 = 0x3A, Flt4 = 0x3B,
-			Money = 0x3C, DateTime = 0x3D, Flt8 = 0x3E, Money4 = 0x7A, Int8 = 0x7F,
-			Guid = 0x24, IntN = 0x26, BitN = 0x68, DecimalN = 0x6A, NumericN = 0x6C, FltN = 0x6D,
-			MoneyN = 0x6E, DateTimN = 0x6F, Date = 0x28, Time = 0x29, DateTime2 = 0x2A,
-			DateTimeOffset = 0x2B, Image = 0x22, Text = 0x23, NText = 0x63, BigVarBinary = 0xA5,
-			BigVarChar = 0xA7, BigBinary = 0xAD, BigChar = 0xAF, NVarChar = 0xE7, NChar = 0xEF, Xml = 0xF1,
-			Variant = 0x62;
+		// Data types (2.2.5.4): the fixed ones of NOT NULL columns, and those with a length.
+		public const byte Bit = 0x32, Int4 = 0x38, DateTime = 0x3D, Int8 = 0x7F,
+			IntN = 0x26, BitN = 0x68, DecimalN = 0x6A, NumericN = 0x6C, DateTimN = 0x6F, NVarChar = 0xE7;
 
 		// Column flags of COLMETADATA (2.2.7.4).
-		public const ushort FlagNullable = 0x0001, FlagUpdatable = 0x0004, FlagUpdatableUnknown = 0x0008,
-			FlagIdentity = 0x0010, FlagComputed = 0x0020, FlagHidden = 0x2000, FlagKey = 0x4000;
+		public const ushort FlagNullable = 0x0001, FlagUpdatableUnknown = 0x0008, FlagIdentity = 0x0010;
 
 		// DONE status bits and CurCmd values.
-		public const ushort DoneMore = 0x01, DoneError = 0x02, DoneCount = 0x10, DoneAttention = 0x20;
-		public const ushort CmdSelect = 0xC1, CmdInsert = 0xC3, CmdDelete = 0xC4, CmdUpdate = 0xC5,
-			CmdExecute = 0xE0, CmdOther = 0;
+		public const ushort DoneMore = 0x01, DoneError = 0x02, DoneCount = 0x10;
+		public const ushort CmdSelect = 0xC1, CmdInsert = 0xC3, CmdDelete = 0xC4, CmdUpdate = 0xC5, CmdOther = 0;
 
 		/// <summary>SQL_Latin1_General_CP1_CI_AS, the collation told to the client and put on strings.</summary>
 		public static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
@@ -300,7 +293,7 @@ namespace TdsServer
 		}
 
 		/// <summary>ERROR (0xAA) or INFO (0xAB) token.</summary>
-		public void Message(byte token, int number, byte state, byte severity, string text, string proc = "")
+		public void Message(byte token, int number, byte state, byte severity, string text)
 		{
 			Token(token, w =>
 			{
@@ -309,7 +302,7 @@ namespace TdsServer
 				w.Byte(severity);
 				w.USVarChar(text);
 				w.BVarChar("TdsServer");
-				w.BVarChar(proc);
+				w.BVarChar("");
 				w.Int(1);
 			});
 		}
@@ -335,11 +328,9 @@ namespace TdsServer
 			switch (c.Type)
 			{
 				case Tds.IntN:
-					return c.Size == 1 ? Tds.Int1 : c.Size == 2 ? Tds.Int2 : c.Size == 4 ? Tds.Int4 : Tds.Int8;
+					return c.Size == 4 ? Tds.Int4 : Tds.Int8;
 				case Tds.BitN:
 					return Tds.Bit;
-				case Tds.FltN:
-					return c.Size == 4 ? Tds.Flt4 : Tds.Flt8;
 				case Tds.DateTimN:
 					return Tds.DateTime;
 				default:
@@ -361,7 +352,6 @@ namespace TdsServer
 			{
 				case Tds.IntN:
 				case Tds.BitN:
-				case Tds.FltN:
 				case Tds.DateTimN:
 					Byte(c.Size);
 					break;
@@ -373,9 +363,6 @@ namespace TdsServer
 				case Tds.NVarChar:
 					UShort(c.Size);
 					Bytes(Tds.Collation);
-					break;
-				case Tds.BigVarBinary:
-					UShort(c.Size);
 					break;
 				default:
 					throw new NotSupportedException("type " + c.Type);
@@ -422,22 +409,6 @@ namespace TdsServer
 					Byte(1);
 					Byte(Convert.ToBoolean(v) ? 1 : 0);
 					break;
-				case Tds.FltN:
-					if (isNull)
-					{
-						Byte(0);
-						return;
-					}
-					Byte(c.Size);
-					if (c.Size == 4)
-					{
-						Bytes(BitConverter.GetBytes(Convert.ToSingle(v)));
-					}
-					else
-					{
-						Bytes(BitConverter.GetBytes(Convert.ToDouble(v)));
-					}
-					break;
 				case Tds.DateTimN:
 					if (isNull)
 					{
@@ -445,7 +416,7 @@ namespace TdsServer
 						return;
 					}
 					Byte(8);
-					DateTimeValue(ToDateTime(v));
+					DateTimeValue(Convert.ToDateTime(v));
 					break;
 				case Tds.DecimalN:
 					if (isNull)
@@ -457,11 +428,7 @@ namespace TdsServer
 					DecimalValue(Convert.ToDecimal(v), c.Scale);
 					break;
 				case Tds.NVarChar:
-					byte[] text = isNull ? null : Encoding.Unicode.GetBytes(ToText(v));
-					VarValue(text, plp);
-					break;
-				case Tds.BigVarBinary:
-					VarValue(isNull ? null : (byte[])v, plp);
+					VarValue(isNull ? null : Encoding.Unicode.GetBytes((string)v), plp);
 					break;
 			}
 		}
@@ -491,32 +458,6 @@ namespace TdsServer
 			}
 			UShort(b.Length);
 			Bytes(b);
-		}
-
-		static DateTime ToDateTime(object v)
-		{
-			if (v is DateTimeOffset dto)
-			{
-				return dto.DateTime;
-			}
-			if (v is DateOnly d)
-			{
-				return d.ToDateTime(TimeOnly.MinValue);
-			}
-			return Convert.ToDateTime(v);
-		}
-
-		static string ToText(object v)
-		{
-			if (v is string s)
-			{
-				return s;
-			}
-			if (v is IFormattable f)
-			{
-				return f.ToString(null, System.Globalization.CultureInfo.InvariantCulture);
-			}
-			return v.ToString();
 		}
 
 		/// <summary>datetime: days since 1900-01-01 and 1/300 seconds since midnight.</summary>
