@@ -1,6 +1,6 @@
 // Part of the SQL Server stand-in (stubs/TdsServer): for tests on a machine that has no SQL Server, a
 // small TDS server (written from the [MS-TDS] open specification) that the .NET SqlClient logs in to as
-// to SQL Server. Each client session gets its own MariaDB session (sql_mode MSSQL)
+// to SQL Server. Each client session gets its own MariaDB session (sql_mode MSSQL, STRICT_TRANS_TABLES)
 // to which it hands on every SQL batch and RPC, rewriting only the T-SQL that the project's calls send
 // and MariaDB lacks (see Sql.cs); it holds nothing else. Settings (environment):
 //   BACKEND_TDS_PORT      port to listen on, 127.0.0.1 only (default 1433)

@@ -179,8 +179,8 @@ namespace TdsServer
 			{
 				db = new MySqlConnection(csb.ConnectionString);
 				db.Open();
-				// T-SQL string literals know no backslash escapes.
-				Run("SET sql_mode='MSSQL,NO_BACKSLASH_ESCAPES'");
+				// T-SQL string literals know no backslash escapes; a value of the wrong type is refused.
+				Run("SET sql_mode='MSSQL,NO_BACKSLASH_ESCAPES,STRICT_TRANS_TABLES'");
 			}
 			catch (MySqlException ex)
 			{
