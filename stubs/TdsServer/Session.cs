@@ -834,7 +834,8 @@ namespace TdsServer
 					outs.Add(new KeyValuePair<Param, string>(args[i], variable));
 				}
 			}
-			Query("CALL " + name + "(" + string.Join(", ", list) + ")", 0xFF, Tds.CmdOther, false);
+			// The CALL's row count, as SQL Server counts the rows its statements changed.
+			Query("CALL " + name + "(" + string.Join(", ", list) + ")", 0xFF, Tds.CmdOther, true);
 			if (outs.Count > 0)
 			{
 				object[] got = Row("SELECT " + string.Join(", ", outs.Select(o => o.Value)));

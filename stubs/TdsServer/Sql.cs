@@ -281,6 +281,11 @@ namespace TdsServer
 					// Not a bound parameter: a variable that no DECLARE made (the stand-in runs none), as SQL Server says.
 					throw new TdsError(137, "Must declare the scalar variable \"" + k.Text + "\".");
 				}
+				else if (k.Kind == Kind.Var && k.Text.Equals("@@IDENTITY", StringComparison.OrdinalIgnoreCase))
+				{
+					// NULL, as in SQL Server, until an insert on the session made an identity value.
+					t[i] = new Tok(Kind.Word, "NULLIF(@@IDENTITY, 0)");
+				}
 				else if (call && k.Is("getdate") && Next(t, n + 1) == n + 1 && t[n + 1].Text == ")")
 				{
 					// now(3): datetime keeps milliseconds.

@@ -132,6 +132,7 @@ namespace BackEnd.Tests
 		{
 			using (DbClass db = Open())
 			{
+				Assert.Throws<Exception>(() => db.Identity);
 				Assert.True(Math.Abs((db.ServerDate() - DateTime.Now).TotalMinutes) < 5);
 			}
 		}

@@ -112,7 +112,7 @@ namespace BackEnd.Tests
 			DataSet ds = db.GetDataWithProcedure("codes_from", new ParameterItem[] { new ParameterItem(new TableField("p_min", null, FieldType.INT, 4), 6) });
 			Assert.Equal("F,G", Column(ds.Tables[0]));
 			db.Execute("INSERT INTO tx (msg) VALUES ('x')");
-			db.ExecuteProcedure("clear_tx");
+			Assert.Equal(1, db.ExecuteProcedure("clear_tx"));
 			Assert.Equal(0, db.GetDataCount("tx", ""));
 		}
 
