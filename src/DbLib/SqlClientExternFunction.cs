@@ -28,7 +28,7 @@ namespace DbLib
 
 		public override bool TableIsExist(string table)
 		{
-			string[] list=GetStringList("SELECT TABLE_NAME FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_SCHEMA=SCHEMA_NAME() AND TABLE_NAME=@p1",new ParameterItem[]{new ParameterItem("TABLE_NAME",table)});
+			string[] list=GetStringList("SELECT TABLE_NAME FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_SCHEMA=SCHEMA_NAME() AND TABLE_TYPE=@p1 AND TABLE_NAME=@p2",new ParameterItem[]{new ParameterItem("TABLE_TYPE","BASE TABLE"),new ParameterItem("TABLE_NAME",table)});
 			return list!=null && list.Length>0;
 		}
 	}

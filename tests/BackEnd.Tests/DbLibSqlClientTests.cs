@@ -229,6 +229,7 @@ namespace BackEnd.Tests
 			Assert.DoesNotContain("cheap", db.ExternFunction.GetTableList());
 			Assert.Equal(new string[] { "cheap" }, db.ExternFunction.GetViewList());
 			Assert.True(db.ExternFunction.TableIsExist("stock"));
+			Assert.False(db.ExternFunction.TableIsExist("cheap"));
 			Assert.False(db.ExternFunction.TableIsExist("nothing"));
 			Assert.Equal("ID", db.ExternFunction.GetPrimaryKeys("goods")[0].EName);
 			Assert.Equal(4, db.ExternFunction.GetItemList("goods", "name").Length);
