@@ -1,7 +1,7 @@
 namespace DbLib
 {
 	/// <summary>
-	/// SQL Server的表结构读取：字段来自查询的结构信息，表和视图来自当前架构的INFORMATION_SCHEMA
+	/// SQL Server的表结构读取：字段来自查询的结构信息，表和视图来自当前架构的INFORMATION_SCHEMA，系统表来自sys.objects
 	/// </summary>
 	public class SqlClientExternFunction : DbExternFunction
 	{
@@ -24,6 +24,11 @@ namespace DbLib
 		public override string[] GetViewList()
 		{
 			return GetStringList(TableListSql,new ParameterItem[]{new ParameterItem("TABLE_TYPE","VIEW")});
+		}
+
+		public override string[] GetSystemTableList()
+		{
+			return GetStringList("SELECT name FROM sys.objects WHERE type=@p1 ORDER BY name",new ParameterItem[]{new ParameterItem("type","S")});
 		}
 
 		public override bool TableIsExist(string table)

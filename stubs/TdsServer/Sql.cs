@@ -259,6 +259,12 @@ namespace TdsServer
 			return -1;
 		}
 
+		/// <summary>sys.objects from MariaDB's catalog: the tables of its system schema (mysql) as 'S', the
+		/// database's tables as 'U' and views as 'V'.</summary>
+		const string SysObjects = "(SELECT TABLE_NAME AS name, CASE WHEN TABLE_SCHEMA = 'mysql' THEN 'S' WHEN TABLE_TYPE = 'VIEW'"
+			+ " THEN 'V' ELSE 'U' END AS type FROM information_schema.TABLES WHERE TABLE_SCHEMA = database()"
+			+ " OR (TABLE_SCHEMA = 'mysql' AND TABLE_TYPE = 'BASE TABLE')) AS objects";
+
 		/// <summary>Rewrites a statement's T-SQL into what MariaDB runs: only what the project's callers
 		/// send and MariaDB lacks.</summary>
 		public static string Rewrite(List<Tok> stmt)
@@ -275,6 +281,11 @@ namespace TdsServer
 				{
 					t.RemoveRange(i, 2);
 					i--;
+				}
+				else if (k.Is("sys") && dot && n + 1 < t.Count && t[n + 1].Is("objects"))
+				{
+					t.RemoveRange(i, 3);
+					t.Insert(i, new Tok(Kind.Word, SysObjects));
 				}
 				else if (k.Kind == Kind.Var && !k.Text.StartsWith("@@"))
 				{

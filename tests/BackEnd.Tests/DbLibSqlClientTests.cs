@@ -230,6 +230,9 @@ namespace BackEnd.Tests
 			Assert.Equal(new string[] { "cheap" }, db.ExternFunction.GetViewList());
 			Assert.True(db.ExternFunction.TableIsExist("stock"));
 			Assert.False(db.ExternFunction.TableIsExist("cheap"));
+			string[] system = db.ExternFunction.GetSystemTableList();
+			Assert.NotEmpty(system);
+			Assert.DoesNotContain("goods", system);
 			Assert.False(db.ExternFunction.TableIsExist("nothing"));
 			Assert.Equal("ID", db.ExternFunction.GetPrimaryKeys("goods")[0].EName);
 			Assert.Equal(4, db.ExternFunction.GetItemList("goods", "name").Length);
