@@ -78,7 +78,7 @@ namespace DbLib
 		}
 
 		/// <summary>
-		/// 按主键字段更新已设置的值；needInsert为true时，没有更新到记录则插入
+		/// 按主键字段更新已设置的值(没有主键时不更新)；needInsert为true时，没有更新到记录则插入
 		/// </summary>
 		/// <returns>影响的记录数</returns>
 		public int ExecuteUpdate(bool needInsert)
@@ -87,7 +87,7 @@ namespace DbLib
 			ParameterItem[] keys=GetKeyItems();
 			string sql=m_db.CommandBuilder.GetUpdateCommand(m_table,SqlCommandAdapter.ParseKeyArray(values),SqlCommandAdapter.ParseKeyArray(keys));
 			int result=0;
-			if(sql.Length>0)
+			if(sql.Length>0 && keys.Length>0)
 			{
 				result=m_db.Update(sql,values,keys);
 			}

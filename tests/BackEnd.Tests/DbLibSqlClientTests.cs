@@ -276,6 +276,12 @@ namespace BackEnd.Tests
 			File.Delete(file);
 			Assert.Equal("W:,X:7,Y:4,Z:9", Column(db.GetData("SELECT CONCAT(code, ':', COALESCE(qty, '')) FROM stock ORDER BY code").Tables[0]));
 			Assert.Throws<Exception>(() => new TableImport(db.CreateCommandApater()).ImportAsInsert(tb, null));
+			// No key to update by: nothing is updated, and the row is inserted when asked.
+			apd.LoadFields("tx", db.ExternFunction.GetTableFields("tx"));
+			apd.SetFieldNewValue("msg", "new");
+			Assert.Equal(0, apd.ExecuteUpdate(false));
+			Assert.Equal(1, apd.ExecuteUpdate(true));
+			db.Execute("DELETE FROM tx");
 		}
 
 		[Fact]
