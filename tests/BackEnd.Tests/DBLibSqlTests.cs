@@ -73,6 +73,10 @@ namespace BackEnd.Tests
 			Assert.ThrowsAny<Exception>(() => db.ExecuteNonQuery("INSERT INTO nowhere VALUES (1)", null));
 			Assert.False(db.IsTransactionOpen);
 			Assert.Equal("kept", db.GetResult("SELECT name FROM person WHERE id IN (100, 101)", null));
+			// A failing init command leaves the connection closed, so the next call runs it again.
+			DBLib failing = Open("INSERT INTO nowhere VALUES (1)");
+			Assert.ThrowsAny<Exception>(() => failing.BeginTransaction());
+			Assert.ThrowsAny<Exception>(() => failing.BeginTransaction());
 		}
 
 		[Fact]

@@ -379,7 +379,15 @@ namespace cz.belletix.db
                     DbCommand init = CreateCommand();
                     PrepareCommand(init);
                     init.CommandText = InitCommand;
-                    init.ExecuteNonQuery();
+                    try
+                    {
+                        init.ExecuteNonQuery();
+                    }
+                    catch
+                    {
+                        CloseConnection();
+                        throw;
+                    }
                 }
             }
         }
