@@ -17,10 +17,10 @@ namespace BackEnd.Tests
 			public Database()
 			{
 				TestServers.NewSqlDatabase("dblib_sql",
-					"CREATE TABLE goods (id int AUTO_INCREMENT PRIMARY KEY, code varchar(10) NOT NULL, name nvarchar(20) NULL, price decimal(10,2) NULL, made datetime NULL)",
+					"CREATE TABLE goods (id int IDENTITY(1,1) PRIMARY KEY, code varchar(10) NOT NULL, name nvarchar(20) NULL, price decimal(10,2) NULL, made datetime NULL)",
 					"INSERT INTO goods (code, name, price) VALUES ('A','x',1),('B','x',2),('C','y',3),('D','y',4),('E','z',5),('F','z',6),('G','w',7)",
 					"CREATE VIEW cheap AS SELECT code FROM goods WHERE price < 3",
-					"CREATE TABLE log (id int AUTO_INCREMENT PRIMARY KEY, msg nvarchar(50) NULL)",
+					"CREATE TABLE log (id int IDENTITY(1,1) PRIMARY KEY, msg nvarchar(50) NULL)",
 					"CREATE TABLE tx (msg nvarchar(50) NULL)",
 					"CREATE TABLE stock (code varchar(10) PRIMARY KEY, qty int NULL)",
 					"CREATE TABLE script (n int NULL)",
@@ -120,7 +120,7 @@ namespace BackEnd.Tests
 			DataSet ds = db.GetDataWithProcedure("codes_from", new ParameterItem[] { new ParameterItem(new TableField("p_min", null, FieldType.INT, 4), 6) });
 			Assert.Equal("F,G", Column(ds.Tables[0]));
 			db.Execute("INSERT INTO tx (msg) VALUES ('x')");
-			db.ExecuteProcedure("clear_tx");
+			Assert.Equal(1, db.ExecuteProcedure("clear_tx"));
 			Assert.Equal(0, db.GetDataCount("tx", ""));
 		}
 
@@ -239,6 +239,10 @@ namespace BackEnd.Tests
 			Assert.DoesNotContain("cheap", db.ExternFunction.GetTableList());
 			Assert.Equal(new string[] { "cheap" }, db.ExternFunction.GetViewList());
 			Assert.True(db.ExternFunction.TableIsExist("stock"));
+			Assert.False(db.ExternFunction.TableIsExist("cheap"));
+			string[] system = db.ExternFunction.GetSystemTableList();
+			Assert.NotEmpty(system);
+			Assert.DoesNotContain("goods", system);
 			Assert.False(db.ExternFunction.TableIsExist("nothing"));
 			Assert.Equal("ID", db.ExternFunction.GetPrimaryKeys("goods")[0].EName);
 			Assert.Equal(4, db.ExternFunction.GetItemList("goods", "name").Length);
@@ -282,6 +286,12 @@ namespace BackEnd.Tests
 			File.Delete(file);
 			Assert.Equal("W:,X:7,Y:4,Z:9", Column(db.GetData("SELECT CONCAT(code, ':', COALESCE(qty, '')) FROM stock ORDER BY code").Tables[0]));
 			Assert.Throws<Exception>(() => new TableImport(db.CreateCommandApater()).ImportAsInsert(tb, null));
+			// No key to update by: nothing is updated, and the row is inserted when asked.
+			apd.LoadFields("tx", db.ExternFunction.GetTableFields("tx"));
+			apd.SetFieldNewValue("msg", "new");
+			Assert.Equal(0, apd.ExecuteUpdate(false));
+			Assert.Equal(1, apd.ExecuteUpdate(true));
+			db.Execute("DELETE FROM tx");
 		}
 
 		[Fact]
