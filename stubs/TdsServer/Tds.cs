@@ -356,6 +356,7 @@ namespace TdsServer
 					Byte(c.Size);
 					break;
 				case Tds.DecimalN:
+				case Tds.NumericN:
 					Byte(17);
 					Byte(c.Precision);
 					Byte(c.Scale);
@@ -419,6 +420,7 @@ namespace TdsServer
 					DateTimeValue(Convert.ToDateTime(v));
 					break;
 				case Tds.DecimalN:
+				case Tds.NumericN:
 					if (isNull)
 					{
 						Byte(0);
