@@ -519,7 +519,25 @@ namespace TdsServer
 			c.IsKey = s.IsKey == true;
 			bool fitsInt = c.IsExpression && rows.All(r => r[index] == null || FitsInt(r[index]));
 			Type type = s.DataType;
-			if (type == typeof(int) || type == typeof(long) || type == typeof(ulong))
+			if (s.ProviderType == MySqlDbType.Bit && s.ColumnSize == 1)
+			{
+				// bit: MariaDB's BIT(1), read as ulong.
+				c.Type = Tds.BitN;
+				c.Size = 1;
+			}
+			else if (type == typeof(sbyte) || type == typeof(byte) || type == typeof(short))
+			{
+				// tinyint and smallint.
+				c.Type = Tds.IntN;
+				c.Size = type == typeof(short) ? 2 : 1;
+			}
+			else if (type == typeof(float) || type == typeof(double))
+			{
+				// real and float.
+				c.Type = Tds.FltN;
+				c.Size = type == typeof(float) ? 4 : 8;
+			}
+			else if (type == typeof(int) || type == typeof(long) || type == typeof(ulong))
 			{
 				// An expression of display width 20 keeps a BIGINT column's type (MAX(id) of a bigint);
 				// COUNT(*) (width 21), literals and arithmetic are int in T-SQL.
@@ -554,6 +572,13 @@ namespace TdsServer
 				int longest = rows.Max(r => (r[index] as string)?.Length) ?? 0;
 				int size = Math.Max(Math.Max(1, s.ColumnSize ?? 0), longest);
 				c.Size = size <= 4000 ? size * 2 : 0xFFFF;
+			}
+			else if (type == typeof(byte[]))
+			{
+				c.Type = Tds.BigVarBinary;
+				int longest = rows.Max(r => (r[index] as byte[])?.Length) ?? 0;
+				int size = Math.Max(Math.Max(1, s.ColumnSize ?? 0), longest);
+				c.Size = size <= 8000 ? size : 0xFFFF;
 			}
 			else
 			{
@@ -862,7 +887,8 @@ namespace TdsServer
 		}
 
 		/// <summary>Reads a parameter: B_VARCHAR name, status, TYPE_INFO and value (2.2.6.6). Only the types
-		/// that SqlClient sends for the project's values: int and bigint, decimal, datetime and nvarchar.</summary>
+		/// that SqlClient sends for the project's values: the integers, bit, float and real, decimal,
+		/// datetime, smalldatetime and datetime2, nvarchar, binary, varbinary and image.</summary>
 		static Param ReadParam(TdsReader r)
 		{
 			var p = new Param();
@@ -873,8 +899,14 @@ namespace TdsServer
 			switch (p.Type)
 			{
 				case Tds.IntN:
+				case Tds.BitN:
+				case Tds.FltN:
 				case Tds.DateTimN:
 					p.Size = r.Byte();
+					data = r.Bytes(r.Byte());
+					break;
+				case Tds.DateTime2N:
+					p.Scale = r.Byte();
 					data = r.Bytes(r.Byte());
 					break;
 				case Tds.NumericN:
@@ -884,12 +916,24 @@ namespace TdsServer
 					data = r.Bytes(r.Byte());
 					break;
 				case Tds.NVarChar:
+				case Tds.BigVarBinary:
+				case Tds.BigBinary:
 				{
 					p.Size = r.UShort();
-					r.Bytes(5);
+					if (p.Type == Tds.NVarChar)
+					{
+						r.Bytes(5);
+					}
 					int n = p.Size == 0xFFFF ? 0 : r.UShort();
 					data = p.Size == 0xFFFF ? r.Plp() : n == 0xFFFF ? null : r.Bytes(n);
-					p.Value = data == null ? null : Encoding.Unicode.GetString(data);
+					p.Value = data == null || p.Type != Tds.NVarChar ? data : Encoding.Unicode.GetString(data);
+					return p;
+				}
+				case Tds.Image:
+				{
+					p.Size = r.Int();
+					int n = r.Int();
+					p.Value = n == -1 ? null : r.Bytes(n);
 					return p;
 				}
 				default:
@@ -915,9 +959,33 @@ namespace TdsServer
 						default:
 							return BitConverter.ToInt64(d, 0);
 					}
+				case Tds.BitN:
+					return d[0] != 0;
+				case Tds.FltN:
+					return d.Length == 4 ? BitConverter.ToSingle(d, 0) : BitConverter.ToDouble(d, 0);
 				case Tds.DateTimN:
+					if (d.Length == 4)
+					{
+						// smalldatetime: days since 1900-01-01 and minutes since midnight.
+						return new DateTime(1900, 1, 1).AddDays(BitConverter.ToUInt16(d, 0)).AddMinutes(BitConverter.ToUInt16(d, 2));
+					}
 					return new DateTime(1900, 1, 1).AddDays(BitConverter.ToInt32(d, 0))
 						.AddTicks((long)Math.Round(BitConverter.ToUInt32(d, 4) * (TimeSpan.TicksPerSecond / 300.0)));
+				case Tds.DateTime2N:
+				{
+					// The time in 10^-scale seconds, then the days since 0001-01-01 in three bytes.
+					int at = d.Length - 3;
+					long units = 0;
+					for (int i = at - 1; i >= 0; i--)
+					{
+						units = (units << 8) | d[i];
+					}
+					for (int i = p.Scale; i < 7; i++)
+					{
+						units *= 10;
+					}
+					return DateTime.MinValue.AddDays(d[at] | (d[at + 1] << 8) | (d[at + 2] << 16)).AddTicks(units);
+				}
 				default:
 				{
 					// NumericN: a sign byte and the value times 10^scale, little-endian.

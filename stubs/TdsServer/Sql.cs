@@ -410,14 +410,18 @@ namespace TdsServer
 				case null:
 				case DBNull _:
 					return "NULL";
+				case bool b:
+					return b ? "1" : "0";
 				case string s:
 					// sql_mode NO_BACKSLASH_ESCAPES is on: only the quote is doubled, as in T-SQL.
 					return "'" + s.Replace("'", "''") + "'";
+				case byte[] bytes:
+					return "X'" + Convert.ToHexString(bytes) + "'";
 				case DateTime dt:
 					return "CAST('" + dt.ToString("yyyy-MM-dd HH:mm:ss.ffffff", CultureInfo.InvariantCulture)
 						+ "' AS DATETIME(6))";
 				default:
-					// The integers and decimal of the parameter types kept (Session.ReadParam).
+					// The integers, float, real and decimal of the parameter types kept (Session.ReadParam).
 					return ((IFormattable)v).ToString(null, CultureInfo.InvariantCulture);
 			}
 		}

@@ -18,8 +18,9 @@ namespace TdsServer
 		public const byte StatusEom = 0x01, StatusResetConnection = 0x08;
 
 		// Data types (2.2.5.4): the fixed ones of NOT NULL columns, and those with a length.
-		public const byte Bit = 0x32, Int4 = 0x38, DateTime = 0x3D, Int8 = 0x7F,
-			IntN = 0x26, BitN = 0x68, DecimalN = 0x6A, NumericN = 0x6C, DateTimN = 0x6F, NVarChar = 0xE7;
+		public const byte Int1 = 0x30, Bit = 0x32, Int2 = 0x34, Int4 = 0x38, Flt4 = 0x3B, DateTime = 0x3D,
+			Flt8 = 0x3E, Int8 = 0x7F, Image = 0x22, IntN = 0x26, DateTime2N = 0x2A, BitN = 0x68, DecimalN = 0x6A,
+			NumericN = 0x6C, FltN = 0x6D, DateTimN = 0x6F, BigVarBinary = 0xA5, BigBinary = 0xAD, NVarChar = 0xE7;
 
 		// Column flags of COLMETADATA (2.2.7.4).
 		public const ushort FlagNullable = 0x0001, FlagUpdatableUnknown = 0x0008, FlagIdentity = 0x0010;
@@ -328,9 +329,11 @@ namespace TdsServer
 			switch (c.Type)
 			{
 				case Tds.IntN:
-					return c.Size == 4 ? Tds.Int4 : Tds.Int8;
+					return c.Size == 1 ? Tds.Int1 : c.Size == 2 ? Tds.Int2 : c.Size == 4 ? Tds.Int4 : Tds.Int8;
 				case Tds.BitN:
 					return Tds.Bit;
+				case Tds.FltN:
+					return c.Size == 4 ? Tds.Flt4 : Tds.Flt8;
 				case Tds.DateTimN:
 					return Tds.DateTime;
 				default:
@@ -352,6 +355,7 @@ namespace TdsServer
 			{
 				case Tds.IntN:
 				case Tds.BitN:
+				case Tds.FltN:
 				case Tds.DateTimN:
 					Byte(c.Size);
 					break;
@@ -364,6 +368,9 @@ namespace TdsServer
 				case Tds.NVarChar:
 					UShort(c.Size);
 					Bytes(Tds.Collation);
+					break;
+				case Tds.BigVarBinary:
+					UShort(c.Size);
 					break;
 				default:
 					throw new NotSupportedException("type " + c.Type);
@@ -410,6 +417,15 @@ namespace TdsServer
 					Byte(1);
 					Byte(Convert.ToBoolean(v) ? 1 : 0);
 					break;
+				case Tds.FltN:
+					if (isNull)
+					{
+						Byte(0);
+						return;
+					}
+					Byte(c.Size);
+					Bytes(c.Size == 4 ? BitConverter.GetBytes(Convert.ToSingle(v)) : BitConverter.GetBytes(Convert.ToDouble(v)));
+					break;
 				case Tds.DateTimN:
 					if (isNull)
 					{
@@ -431,6 +447,9 @@ namespace TdsServer
 					break;
 				case Tds.NVarChar:
 					VarValue(isNull ? null : Encoding.Unicode.GetBytes((string)v), plp);
+					break;
+				case Tds.BigVarBinary:
+					VarValue(isNull ? null : (byte[])v, plp);
 					break;
 			}
 		}

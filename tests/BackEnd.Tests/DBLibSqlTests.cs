@@ -18,6 +18,7 @@ namespace BackEnd.Tests
 					"CREATE TABLE person (id bigint PRIMARY KEY, name nvarchar(20) NULL, born datetime NULL)",
 					"CREATE TABLE ids (entity varchar(30) PRIMARY KEY, last_id bigint NOT NULL)",
 					"CREATE TABLE seen (v int NULL)",
+					"CREATE TABLE measured (v float(53) NULL, raw varbinary(10) NULL)",
 					"CREATE FUNCTION id_gen (aENTITY varchar(30), aIdOld int) RETURNS int MODIFIES SQL DATA BEGIN "
 						+ "INSERT INTO ids (entity, last_id) VALUES (aENTITY, 1) ON DUPLICATE KEY UPDATE last_id = last_id + 1; "
 						+ "RETURN (SELECT last_id FROM ids WHERE entity = aENTITY); END",
@@ -49,6 +50,12 @@ namespace BackEnd.Tests
 			Assert.Single(dt.Rows);
 			Assert.Equal(5, db.GetObject("SELECT MIN(v) FROM seen", null));
 			Assert.True((db.GetDatabaseTime() - DateTime.Now).Duration().TotalMinutes < 5);
+			ParameterCollection typed = new ParameterCollection(db);
+			typed.Add("v", 1.5);
+			typed.Add("raw", new byte[] { 9, 0 });
+			db.ExecuteNonQuery("INSERT INTO measured (v, raw) VALUES (:v, :raw)", typed);
+			Assert.Equal(1.5, db.GetObject("SELECT v FROM measured", null));
+			Assert.Equal(new byte[] { 9, 0 }, db.GetObject("SELECT raw FROM measured", null));
 		}
 
 		static ParameterCollection Params(DBLib db, string name, int value)

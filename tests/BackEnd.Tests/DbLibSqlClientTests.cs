@@ -24,10 +24,13 @@ namespace BackEnd.Tests
 					"CREATE TABLE tx (msg nvarchar(50) NULL)",
 					"CREATE TABLE stock (code varchar(10) PRIMARY KEY, qty int NULL)",
 					"CREATE TABLE script (n int NULL)",
+					"CREATE TABLE kinds (id int IDENTITY(1,1) PRIMARY KEY, t tinyint NULL, s smallint NULL, b bigint NULL, d decimal(10,2) NULL, "
+						+ "f float(53) NULL, r float(24) NULL, flag bit NULL, made datetime NULL, name nvarchar(20) NULL, data varbinary(50) NULL)",
 					"CREATE PROCEDURE count_from (IN p_min int, OUT p_total int) SELECT COUNT(*) INTO p_total FROM goods WHERE price >= p_min",
 					"CREATE PROCEDURE codes_from (IN p_min int) SELECT code FROM goods WHERE price >= p_min ORDER BY code",
 					"CREATE PROCEDURE clear_tx () DELETE FROM tx",
-					"CREATE PROCEDURE half_of (IN p_n int, OUT p_half decimal(10,2)) SET p_half = p_n / 2");
+					"CREATE PROCEDURE half_of (IN p_n int, OUT p_half decimal(10,2)) SET p_half = p_n / 2",
+					"CREATE PROCEDURE twice (IN p_r float(53), OUT p_twice float(53)) SET p_twice = p_r * 2");
 			}
 		}
 
@@ -100,6 +103,26 @@ namespace BackEnd.Tests
 			Assert.Equal(1, db.Delete("log", "WHERE msg = 'three'"));
 			Assert.Equal("TWO", db.GetOneValue("SELECT msg FROM log"));
 			Assert.Equal(1, db.Execute("DELETE FROM log"));
+
+			// A column of each type GetFieldType names, described by GetTableFields, written and read back.
+			TableField[] kinds = db.ExternFunction.GetTableFields("kinds");
+			Assert.Equal(new FieldType[] { FieldType.INT, FieldType.INT, FieldType.INT, FieldType.INT64, FieldType.DECIMAL, FieldType.FLOAT,
+				FieldType.REAL, FieldType.BIT, FieldType.DATETIME, FieldType.STRING, FieldType.BINARY }, Array.ConvertAll(kinds, f => f.FieldType));
+			object[] values = { null, (byte)7, (short)-300, 5000000000L, 12.5m, 0.1, 0.25f, true, new DateTime(2024, 1, 2, 3, 4, 5), "name", new byte[] { 1, 0, 255 } };
+			ParameterItem[] items = new ParameterItem[kinds.Length];
+			for (int i = 0; i < items.Length; i++)
+			{
+				items[i] = new ParameterItem(kinds[i], values[i]);
+			}
+			Assert.Equal(1, db.InsertToTable("kinds", items));
+			DateTime minute = new DateTime(2024, 5, 6, 7, 8, 0);
+			Assert.Equal(1, db.InsertToTable("kinds", new ParameterItem[] { new ParameterItem(new TableField("made", null, FieldType.SMALLDATETIME, 4), minute),
+				new ParameterItem(new TableField("data", null, FieldType.IMAGE, 16), new byte[] { 2 }) }));
+			DataTable read = db.GetData("SELECT * FROM kinds ORDER BY id").Tables[0];
+			values[0] = read.Rows[0][0];
+			Assert.Equal(values, read.Rows[0].ItemArray);
+			Assert.Equal(minute, read.Rows[1]["made"]);
+			Assert.Equal(new byte[] { 2 }, read.Rows[1]["data"]);
 		}
 
 		[Fact]
@@ -117,6 +140,10 @@ namespace BackEnd.Tests
 			halfPar.Direction = ParameterDirection.Output;
 			db.ExecuteProcedure("half_of", new ParameterItem[] { new ParameterItem(new TableField("p_n", null, FieldType.INT, 4), 5), halfPar });
 			Assert.Equal(2.5m, halfPar.Value);
+			ParameterItem twice = new ParameterItem(new TableField("p_twice", null, FieldType.REAL, 8));
+			twice.Direction = ParameterDirection.Output;
+			db.ExecuteProcedure("twice", new ParameterItem[] { new ParameterItem(new TableField("p_r", null, FieldType.REAL, 8), 1.25), twice });
+			Assert.Equal(2.5, twice.Value);
 			DataSet ds = db.GetDataWithProcedure("codes_from", new ParameterItem[] { new ParameterItem(new TableField("p_min", null, FieldType.INT, 4), 6) });
 			Assert.Equal("F,G", Column(ds.Tables[0]));
 			db.Execute("INSERT INTO tx (msg) VALUES ('x')");

@@ -16,6 +16,8 @@ namespace BackEnd.Tests
 				TestServers.NewSqlDatabase("newpms",
 					"CREATE TABLE STK_CLASS (MsgId nvarchar(50) NOT NULL PRIMARY KEY, CLASS_NO nvarchar(10) NULL, CLASS_NAME nvarchar(50) NULL)",
 					"INSERT INTO STK_CLASS (MsgId, CLASS_NO, CLASS_NAME) VALUES ('S1','A','Food'),('S2','A','Drink'),('S3','B','Tool'),('S4','C','Old name'),('S5','D','Gone')",
+					"CREATE TABLE POS_passwd (MsgId nvarchar(50) NOT NULL PRIMARY KEY, comcode nvarchar(50) NULL, USER_ID nvarchar(50) NULL, SALE_PID nvarchar(50) NULL, "
+						+ "SALE_NAME nvarchar(50) NULL, VOID_CODE smallint NULL, CREATE_ID nvarchar(50) NULL, CREATE_DT datetime NULL)",
 					"CREATE PROCEDURE GETNEWID () SELECT 'N0001'",
 					"CREATE PROCEDURE POS_發票查詢 (IN ECR_NO nvarchar(10), IN SYS_DATE nvarchar(10), IN TRN_COUNT int, IN COMNO nvarchar(10)) SELECT CONCAT(COMNO, '/', ECR_NO, '/', SYS_DATE, '/', TRN_COUNT)");
 			}
@@ -52,12 +54,19 @@ namespace BackEnd.Tests
 				added.CLASS_NO = "E";
 				added.CLASS_NAME = "New";
 				ctx.AddToSTK_CLASS(added);
-				Assert.Equal(1, ctx.SaveChanges());
+				POS_passwd passwd = POS_passwd.CreatePOS_passwd("P1");
+				passwd.VOID_CODE = 3;
+				passwd.CREATE_DT = new DateTime(2024, 1, 2, 3, 4, 5);
+				ctx.AddToPOS_passwd(passwd);
+				Assert.Equal(2, ctx.SaveChanges());
 				Assert.Equal(EntityState.Unchanged, added.EntityState);
 			}
 			using (NEWPMSEntities ctx = Open())
 			{
 				Assert.Equal("New", ctx.STK_CLASS.Single(c => c.MsgId == "N1").CLASS_NAME);
+				POS_passwd passwd = ctx.POS_passwd.Single(p => p.MsgId == "P1");
+				Assert.Equal((short)3, passwd.VOID_CODE);
+				Assert.Equal(new DateTime(2024, 1, 2, 3, 4, 5), passwd.CREATE_DT);
 			}
 		}
 
