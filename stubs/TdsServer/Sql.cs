@@ -194,10 +194,16 @@ namespace TdsServer
 			return stmt.FindAll(Significant);
 		}
 
+		static readonly HashSet<string> StatementStarts = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+		{
+			"INSERT", "UPDATE", "DELETE", "EXEC", "EXECUTE", "CREATE", "DROP", "ALTER", "TRUNCATE"
+		};
+
 		/// <summary>Splits a batch into statements. T-SQL needs no ';' between statements: SqlClient sends
-		/// "SET FMTONLY ON;SELECT * FROM t SET FMTONLY OFF;", so besides ';' a statement also ends before a
-		/// SET at parenthesis depth 0 that is not an UPDATE's. CREATE PROCEDURE or FUNCTION is the whole
-		/// batch, as in T-SQL: the ';' of its body do not end it.</summary>
+		/// "SET FMTONLY ON;SELECT * FROM t SET FMTONLY OFF;" and a script's batch may hold "INSERT ... INSERT
+		/// ...", so besides ';' a statement also ends before a SET at parenthesis depth 0 that is not an
+		/// UPDATE's, and where a word at depth 0 can only start a new one (StartsNew). CREATE PROCEDURE or
+		/// FUNCTION is the whole batch, as in T-SQL: the ';' of its body do not end it.</summary>
 		public static List<List<Tok>> Split(List<Tok> toks)
 		{
 			var result = new List<List<Tok>>();
@@ -212,7 +218,7 @@ namespace TdsServer
 			foreach (Tok t in toks)
 			{
 				depth += t.Text == "(" ? 1 : t.Text == ")" ? -1 : 0;
-				if (depth == 0 && (t.Text == ";" || (t.Is("SET") && !FirstWord(current).Equals("UPDATE"))))
+				if (depth == 0 && (t.Text == ";" || (t.Is("SET") && !FirstWord(current).Equals("UPDATE")) || StartsNew(t, current)))
 				{
 					Flush(result, ref current);
 				}
@@ -223,6 +229,28 @@ namespace TdsServer
 			}
 			Flush(result, ref current);
 			return result;
+		}
+
+		/// <summary>Whether the word t at depth 0 starts a statement after current: a statement's first word,
+		/// or a SELECT after INSERT ... VALUES or INSERT ... SELECT or after any other statement but CREATE
+		/// (VIEW ... AS SELECT); not the SELECT of INSERT ... SELECT or of UNION [ALL].</summary>
+		static bool StartsNew(Tok t, List<Tok> current)
+		{
+			List<Tok> words = Words(current);
+			if (words.Count == 0)
+			{
+				return false;
+			}
+			if (!t.Is("SELECT"))
+			{
+				return t.Kind == Kind.Word && StatementStarts.Contains(t.Text);
+			}
+			Tok previous = words[words.Count - 1];
+			if (previous.Is("UNION") || previous.Is("ALL"))
+			{
+				return false;
+			}
+			return words[0].Is("INSERT") ? words.Exists(w => w.Is("VALUES") || w.Is("SELECT")) : !words[0].Is("CREATE");
 		}
 
 		static void Flush(List<List<Tok>> result, ref List<Tok> current)

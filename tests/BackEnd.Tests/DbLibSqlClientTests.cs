@@ -327,10 +327,12 @@ namespace BackEnd.Tests
 			DbOperation db = Open();
 			ScripExecuter ex = new ScripExecuter(db);
 			ex.Replacer = new StringReplace("$T", "script");
-			Assert.True(ex.Execute(new MSSqlScriptParser().Parse("INSERT INTO $T (n) VALUES (1)\nGO\nINSERT INTO $T (n) VALUES (2)")));
-			Assert.False(ex.Execute(new string[] { "INSERT INTO script (n) VALUES (3)", "INSERT INTO missing (n) VALUES (4)" }));
+			// T-SQL needs no ';' between the statements of a batch.
+			Assert.True(ex.Execute(new MSSqlScriptParser().Parse("INSERT INTO $T (n) VALUES (1)\nINSERT INTO $T (n) VALUES (2)\nGO\n"
+				+ "INSERT INTO $T (n) VALUES (3)\nUPDATE $T SET n = 4 WHERE n = 3\nGO\nINSERT INTO $T (n) VALUES (5)")));
+			Assert.False(ex.Execute(new string[] { "INSERT INTO script (n) VALUES (6)", "INSERT INTO missing (n) VALUES (7)" }));
 			Assert.False(string.IsNullOrEmpty(ex.Error));
-			Assert.Equal("1,2", Column(Open().GetData("SELECT n FROM script ORDER BY n").Tables[0]));
+			Assert.Equal("1,2,4,5", Column(Open().GetData("SELECT n FROM script ORDER BY n").Tables[0]));
 		}
 	}
 }
