@@ -196,7 +196,7 @@ namespace TdsServer
 
 		static readonly HashSet<string> StatementStarts = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
 		{
-			"INSERT", "UPDATE", "DELETE", "EXEC", "EXECUTE", "CREATE", "DROP", "ALTER", "TRUNCATE"
+			"INSERT", "UPDATE", "DELETE", "EXEC", "EXECUTE", "CREATE", "DROP", "ALTER", "TRUNCATE", "SELECT"
 		};
 
 		/// <summary>Splits a batch into statements. T-SQL needs no ';' between statements: SqlClient sends
@@ -236,14 +236,14 @@ namespace TdsServer
 		/// (VIEW ... AS SELECT); not the SELECT of INSERT ... SELECT or of UNION [ALL].</summary>
 		static bool StartsNew(Tok t, List<Tok> current)
 		{
-			List<Tok> words = Words(current);
-			if (words.Count == 0)
+			if (t.Kind != Kind.Word || !StatementStarts.Contains(t.Text))
 			{
 				return false;
 			}
-			if (!t.Is("SELECT"))
+			List<Tok> words = Words(current);
+			if (words.Count == 0 || !t.Is("SELECT"))
 			{
-				return t.Kind == Kind.Word && StatementStarts.Contains(t.Text);
+				return words.Count > 0;
 			}
 			Tok previous = words[words.Count - 1];
 			if (previous.Is("UNION") || previous.Is("ALL"))
