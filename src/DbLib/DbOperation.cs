@@ -7,6 +7,7 @@
 /************************************************************************/
 using System;
 using System.Data;
+using System.Text.RegularExpressions;
 
 namespace DbLib
 {
@@ -285,9 +286,14 @@ namespace DbLib
 		public int Insert(string sql, ParameterItem[] pars)
 		{
 			this.CommandBuilder.JumpAutoIncrement = true;
-			int result = this.Execute(sql, pars);
-			this.CommandBuilder.JumpAutoIncrement = false;
-			return result;
+			try
+			{
+				return this.Execute(sql, pars);
+			}
+			finally
+			{
+				this.CommandBuilder.JumpAutoIncrement = false;
+			}
 		}
 
 		/// <remarks>
@@ -390,11 +396,11 @@ namespace DbLib
 			if (index < 1 || pageCount < 1 || index > pageCount)
 			{
 				pageCount = this.GetPageCount(sql, pageSize);
-				if (index < 1) index = 1;
 				if (index > pageCount)
 				{
 					index = pageCount;
 				}
+				if (index < 1) index = 1;
 			}
 		}
 		private void MakeSurePageIndex(string table,string strTerm, ref int pageSize, ref int index, ref int pageCount)
@@ -403,11 +409,11 @@ namespace DbLib
 			if(index<1 || pageCount < 1 || index > pageCount)
 			{
 				pageCount = this.GetPageCount(table, strTerm, pageSize);
-				if(index<1) index=1;
 				if(index > pageCount)
 				{
 					index = pageCount;
 				}
+				if(index<1) index=1;
 			}
 		}
 		#endregion
@@ -464,7 +470,7 @@ namespace DbLib
 					string term01 = "";
 					if (strTerm != null && strTerm.Length > 0)
 					{
-						term01 = " AND " + strTerm.ToUpper().Replace("WHERE", "");
+						term01 = " AND (" + Regex.Replace(strTerm, @"^\s*WHERE\b", "", RegexOptions.IgnoreCase) + ")";
 					}
 					sql = "SELECT TOP {0} " + selectFields + " FROM {1} WHERE {2} < (SELECT MIN({2}) FROM (SELECT TOP {3} {2} FROM {1} {4} ORDER BY {2} DESC) AS a) {5} ORDER BY {2} DESC";
 					return string.Format(sql, pageSize, table, sortKey, rowcount, strTerm,term01);
@@ -483,7 +489,7 @@ namespace DbLib
 					string term01 = "";
 					if (strTerm != null && strTerm.Length > 0)
 					{
-						term01 = " AND " + strTerm.ToUpper().Replace("WHERE", "");
+						term01 = " AND (" + Regex.Replace(strTerm, @"^\s*WHERE\b", "", RegexOptions.IgnoreCase) + ")";
 					}
 					sql = "SELECT TOP {0} " + selectFields + " FROM {1} WHERE {2} > (SELECT MAX({2}) FROM (SELECT TOP {3} {2} FROM {1} {4} ORDER BY {2}) AS a) {5} ORDER BY {2}";
 					return string.Format(sql, pageSize, table, sortKey, rowcount, strTerm,term01);
@@ -511,7 +517,7 @@ namespace DbLib
 			for (int i = 0; i < list.Length; i++)
 			{
 				string field = list[i];
-				if (field.IndexOf("ASC") == -1 && field.IndexOf("DESC") == -1)
+				if (!Regex.IsMatch(field, @"\b(ASC|DESC)\b"))
 				{
 					sort += field + " ASC";
 				}
@@ -533,7 +539,7 @@ namespace DbLib
 				int datacount = this.GetDataCount(table, strTerm);
 				topcount = datacount - (index - 1) * pageSize;
 			}
-			string sortex = sort.ToUpper().Replace("ASC", "##").Replace("DESC", "ASC").Replace("##", "DESC");
+			string sortex = Regex.Replace(sort.ToUpper(), @"\b(ASC|DESC)\b", m => m.Value == "ASC" ? "DESC" : "ASC");
 			string sql = "SELECT " + selectFields + " FROM ";
 			sql += "(SELECT TOP " + topcount + " " + fields + " FROM ";//低段数据的采集
 			sql += "(SELECT TOP " + bottomcount + " " + fields + " FROM " + table + " " + strTerm + " " + sort + ") AS  tb1 " + sortex;//高段数据的采集
@@ -563,13 +569,12 @@ namespace DbLib
 		public virtual DataSet GetPageDataBySql(string sql, int pageSize, ref int index, ref int pageCount)
 		{
 			MakeSurePageIndexBySql(sql, ref pageSize, ref index, ref pageCount);
-			sql = sql.ToUpper();
-			int idx = sql.IndexOf("TOP");
+			int idx = sql.ToUpper().IndexOf("TOP");
 			if (idx == -1 && index < pageCount)
 			{
 				int newCount = index * pageSize;
 
-				idx = sql.IndexOf(" ORDER ");
+				idx = sql.ToUpper().IndexOf(" ORDER ");
 				if (idx != -1)
 				{
 					string order = sql.Substring(idx + 1);
@@ -840,14 +845,13 @@ namespace DbLib
 		}
 		public int GetDataCount(string sql)
 		{
-			sql = sql.ToUpper();
-			int index = sql.IndexOf("ORDER");
+			int index = sql.ToUpper().IndexOf("ORDER BY");
 			if (index != -1)
 			{
 				sql = sql.Substring(0, index - 1);
 			}
-			index = sql.IndexOf("COUNT(");
-			if (index == -1 || sql.IndexOf("GROUP BY") != -1)
+			index = sql.ToUpper().IndexOf("COUNT(");
+			if (index == -1 || sql.ToUpper().IndexOf("GROUP BY") != -1)
 			{
 				sql = "select count(*) from (" + sql + ") as ___a";
 			}

@@ -49,6 +49,7 @@ namespace BackEnd.Tests
 			db.FillDataTable(dt, "SELECT v FROM seen WHERE v = @v", Params(db, "v", 6));
 			Assert.Single(dt.Rows);
 			Assert.Equal(5, db.GetObject("SELECT MIN(v) FROM seen", null));
+			Assert.Equal("10:30 5", db.GetResult("SELECT CONCAT('10:30 ', v) FROM seen WHERE v = :v", Params(db, "v", 5)));
 			Assert.True((db.GetDatabaseTime() - DateTime.Now).Duration().TotalMinutes < 5);
 			ParameterCollection typed = new ParameterCollection(db);
 			typed.Add("v", 1.5);

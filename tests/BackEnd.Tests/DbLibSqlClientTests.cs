@@ -17,13 +17,15 @@ namespace BackEnd.Tests
 			public Database()
 			{
 				TestServers.NewSqlDatabase("dblib_sql",
-					"CREATE TABLE goods (id int IDENTITY(1,1) PRIMARY KEY, code varchar(10) NOT NULL, name nvarchar(20) NULL, price decimal(10,2) NULL, made datetime NULL)",
+					"CREATE TABLE goods (id int IDENTITY(1,1) PRIMARY KEY, code varchar(10) NOT NULL, name nvarchar(20) COLLATE utf8mb3_bin NULL, price decimal(10,2) NULL, made datetime NULL)",
 					"INSERT INTO goods (code, name, price) VALUES ('A','x',1),('B','x',2),('C','y',3),('D','y',4),('E','z',5),('F','z',6),('G','w',7)",
 					"CREATE VIEW cheap AS SELECT code FROM goods WHERE price < 3",
 					"CREATE TABLE log (id int IDENTITY(1,1) PRIMARY KEY, msg nvarchar(50) NULL)",
 					"CREATE TABLE tx (msg nvarchar(50) NULL)",
 					"CREATE TABLE stock (code varchar(10) PRIMARY KEY, qty int NULL)",
 					"CREATE TABLE script (n int NULL)",
+					"CREATE TABLE notes (description varchar(10) NULL)",
+					"INSERT INTO notes (description) VALUES ('a'),('b'),('c')",
 					"CREATE TABLE kinds (id int IDENTITY(1,1) PRIMARY KEY, t tinyint NULL, s smallint NULL, b bigint NULL, d decimal(10,2) NULL, "
 						+ "f float(53) NULL, r float(24) NULL, flag bit NULL, made datetime NULL, name nvarchar(20) NULL, data varbinary(50) NULL)",
 					"CREATE PROCEDURE count_from (IN p_min int, OUT p_total int) SELECT COUNT(*) INTO p_total FROM goods WHERE price >= p_min",
@@ -102,7 +104,9 @@ namespace BackEnd.Tests
 			Assert.Equal(1, db.Delete(db.CommandBuilder.GetDeleteCommand("log", "msg"), new ParameterItem[] { new ParameterItem("msg", "one") }));
 			Assert.Equal(1, db.Delete("log", "WHERE msg = 'three'"));
 			Assert.Equal("TWO", db.GetOneValue("SELECT msg FROM log"));
-			Assert.Equal(1, db.Execute("DELETE FROM log"));
+			// A failed insert still stops jumping the auto-increment field: the key is bound.
+			Assert.ThrowsAny<Exception>(() => db.Insert("INSERT INTO nowhere (msg) VALUES (@p1)", new ParameterItem[] { new ParameterItem("msg", "x") }));
+			Assert.Equal(1, db.Execute("DELETE FROM log WHERE id > @p1", new ParameterItem[] { new ParameterItem(id, 0) }));
 
 			// A column of each type GetFieldType names, described by GetTableFields, written and read back.
 			TableField[] kinds = db.ExternFunction.GetTableFields("kinds");
@@ -157,6 +161,7 @@ namespace BackEnd.Tests
 			DbOperation db = Open();
 			Assert.Equal(7, db.GetDataCount("goods", ""));
 			Assert.Equal(2, db.GetDataCount("SELECT * FROM goods WHERE price > 5 ORDER BY code"));
+			Assert.Equal(2, db.GetDataCount("SELECT code AS reorder FROM goods WHERE name = 'z'"));
 			Assert.False(db.DataIsExist("goods", "WHERE code = 'Z'"));
 			Assert.Null(db.QueryData("SELECT * FROM goods WHERE code = 'Z'"));
 			Assert.Equal(1, db.QueryData("SELECT * FROM goods WHERE code = 'A'").Tables[0].Rows.Count);
@@ -197,6 +202,11 @@ namespace BackEnd.Tests
 			Assert.Equal(3, index);
 			Assert.Equal(3, db.GetPageCount("goods", "", 3));
 			Assert.Equal(2, db.GetPageCount("SELECT code FROM goods WHERE price > 3", 3));
+			// No rows: page 1 of 0, and an empty page.
+			index = 2;
+			pageCount = 0;
+			Assert.Empty(db.GetPageDataBySortKey("goods", "code", "WHERE price > 99", 3, ref index, ref pageCount, "code", "ASC").Tables[0].Rows);
+			Assert.Equal(1, index);
 		}
 
 		[Fact]
@@ -219,6 +229,19 @@ namespace BackEnd.Tests
 			}
 			index = 2;
 			Assert.Equal("C,D", Column(db.GetPageDataBySql("SELECT code FROM goods ORDER BY code", 2, ref index, ref pageCount).Tables[0]));
+			// Filters keep their case and their OR; a sort column may hold DESC.
+			index = 2;
+			pageCount = 0;
+			Assert.Equal("E,F", Column(db.GetPageDataBySortKey("goods", "code", "WHERE name = 'z' OR name = 'x'", 2, ref index, ref pageCount, "code", "ASC").Tables[0]));
+			index = 2;
+			pageCount = 0;
+			Assert.Equal("E,F", Column(db.GetPageDataBySql("SELECT code FROM goods WHERE name = 'z' OR name = 'x' ORDER BY code", 2, ref index, ref pageCount).Tables[0]));
+			index = 2;
+			pageCount = 0;
+			using (IDataReader r = db.GetPageDataReader("notes", "description", "", "ORDER BY description", 2, ref index, ref pageCount))
+			{
+				Assert.Equal("c", Column(Load(r)));
+			}
 			index = 2;
 			pageCount = 0;
 			Assert.Equal("y,z", Column(db.GetPageDataByGroup("goods", "name, COUNT(*) AS n", "name", "", "ORDER BY name", 2, ref index, ref pageCount).Tables[0]));

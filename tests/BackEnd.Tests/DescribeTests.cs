@@ -109,6 +109,7 @@ namespace BackEnd.Tests
 			string[] parts = parser.Parse("-- head\ncreate table a (x int)\nGO\n/* one\ntwo */\ninsert a values (1)\r\ninsert a values (2)\r\nGO");
 			Assert.Equal(new string[] { "create table a (x int)\r\n", "insert a values (1)\r\ninsert a values (2)\r\n" }, parts);
 			Assert.Null(parser.Parse("GO\n-- only a comment"));
+			Assert.Equal(new string[] { "insert a values (3) /* three */\r\ninsert a values (4) /* four */" }, parser.Parse("insert a values (3) /* three */\ninsert a values (4) /* four */"));
 			Assert.Null(new ScriptParserFactory().CreateParser(DbSysType.ORACLE));
 			Assert.Equal("use b", new StringReplace("$db", "b").Replace("use $db"));
 			ScripExecuter empty = new ScripExecuter(null);

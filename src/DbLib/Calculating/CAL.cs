@@ -24,8 +24,8 @@ namespace DbLib.Calculating
 				{
 					if(row[items[j].Name]!=DBNull.Value)
 					{
-						// Parses via text using current culture; a non-numeric value throws.
-						items[j].Value+=decimal.Parse(row[items[j].Name].ToString());
+						// Parses via text using current culture, exponent form included; a non-numeric value throws.
+						items[j].Value+=decimal.Parse(row[items[j].Name].ToString(),System.Globalization.NumberStyles.Number|System.Globalization.NumberStyles.AllowExponent);
 					}
 				}
 			}

@@ -35,13 +35,14 @@ namespace DbLib.Scripting
 					if(l.Length == 0)
 						continue;
 
-					// A comment is recognised only when it starts or ends a trimmed line; a line
-					// that both opens and closes one is skipped whole.
+					// A comment is recognised only when it starts a trimmed line, and ends at a line
+					// ending "*/"; a line that both opens and closes one is skipped whole, and a
+					// statement with a comment after it is kept.
 					if(l.StartsWith("/*"))
 					{
 						inComment = true;
 					}
-					if(l.EndsWith("*/"))
+					if(inComment && l.EndsWith("*/"))
 					{
 						inComment = false;
 					}
@@ -85,7 +86,7 @@ namespace DbLib.Scripting
 				{
 					if(!l.StartsWith("/*")
 						&& !l.StartsWith("--")
-						&& !l.EndsWith("*/")
+						&& !(inComment && l.EndsWith("*/"))
 						&& l!="GO")
 					{
 						sb.Append(l);

@@ -780,7 +780,11 @@ namespace System.Data
 		
 		~DbClass()
 		{
-			this.Dispose();
+			try
+			{
+				this.Dispose();
+			}
+			catch { }
 		}
 
         private static string _connectionString="";

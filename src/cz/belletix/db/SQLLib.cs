@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Data.Common;
+using System.Text.RegularExpressions;
 
 namespace cz.belletix.db
 {
@@ -45,8 +46,8 @@ namespace cz.belletix.db
             {
                 command.Parameters.Add(par);
             }
-            // Every ':' is replaced, including any inside literals such as time strings.
-            command.CommandText = org.Replace(':', '@');
+            // Every ':' outside a string literal is replaced; literals such as time strings are kept.
+            command.CommandText = Regex.Replace(org, "'[^']*'|:", m => m.Value == ":" ? "@" : m.Value);
         }
         public override DateTime GetDatabaseTime()
         {
