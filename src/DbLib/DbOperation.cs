@@ -425,7 +425,7 @@ namespace DbLib
 			int datacount = this.GetDataCount(table, term);
 			if (datacount % pageSize == 0)
 			{
-				return (int)(datacount / pageSize);
+				return datacount / pageSize;
 			}
 			return datacount / pageSize + 1;
 		}
@@ -436,7 +436,7 @@ namespace DbLib
 			int datacount = this.GetDataCount(sql);
 			if (datacount % pageSize == 0)
 			{
-				return (int)(datacount / pageSize);
+				return datacount / pageSize;
 			}
 			return datacount / pageSize + 1;
 		}
@@ -913,7 +913,7 @@ namespace DbLib
 			}
 			if (pageConditionError)
 			{
-				pageCount = (int)count / pageSize;
+				pageCount = count / pageSize;
 				if (count % pageSize != 0)
 				{
 					pageCount += 1;
@@ -932,7 +932,7 @@ namespace DbLib
                 dtable.Columns.Add(col);
             }
 		    
-			pageCount = (int)rowCount / pageSize ;
+			pageCount = rowCount / pageSize ;
 			if(rowCount % pageSize != 0)
 			{
 				pageCount += 1;

@@ -75,7 +75,7 @@ namespace DbLib
 		{
 			m_con = new OleDbConnection(_strcond);
 			m_cmd = new OleDbCommand();
-			m_cmd.Connection = m_con as OleDbConnection;
+			m_cmd.Connection = m_con;
 
 			m_builder = new OleDbCommandBuilder();
 			m_externFunction = new OleDbExternFunction(this);

@@ -139,7 +139,7 @@ namespace DbLib
 			int baseCount=cmd.Parameters.Count;
 			for(int i=1;i<=pars.Length;i++)
 			{
-				ParameterItem par = (ParameterItem)pars[i-1];
+				ParameterItem par = pars[i-1];
 
                 // Skipping an auto-increment item decrements baseCount so the next name reuses the
                 // skipped number and stays aligned with the placeholders, which exclude

@@ -216,8 +216,7 @@ namespace System.Data
 		///	<returns></returns>
 		public System.DateTime ServerDate()
 		{
-			object result=this.ExecuteScalar("select getdate()");
-			return (System.DateTime)result;
+			return (System.DateTime)this.ExecuteScalar("select getdate()");
 		}
 
 		public void Open()

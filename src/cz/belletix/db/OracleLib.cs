@@ -22,8 +22,7 @@ namespace cz.belletix.db
         }
         protected override DbDataAdapter GetDataAdapter(DbCommand command)
         {
-            OracleDataAdapter ret = new OracleDataAdapter(command as OracleCommand);
-            return ret;
+            return new OracleDataAdapter(command as OracleCommand);
         }
 
         public override DbParameter CreateParameter()
@@ -46,14 +45,12 @@ namespace cz.belletix.db
 
         protected override void FillCommandParameters(DbCommand command, ParameterCollection pc)
         {
-            string command1 = command.CommandText;
             foreach (DbParameter par in pc.Parameters)
             {
-                par.ParameterName = par.ParameterName;
                 command.Parameters.Add(par);
             }
             // Every '@' in the text is replaced, including any inside string literals.
-            command.CommandText = command1.Replace('@', ':');
+            command.CommandText = command.CommandText.Replace('@', ':');
         }
         public override DateTime GetDatabaseTime()
         {

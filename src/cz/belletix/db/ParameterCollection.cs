@@ -173,7 +173,7 @@ namespace cz.belletix.db
         public DbParameter AddLong(string name, object value)
         {
             if (value == null)
-                return Add(name, (long)long.MinValue);
+                return Add(name, long.MinValue);
             else
                 return Add(name, Convert.ToInt64(value));
         }

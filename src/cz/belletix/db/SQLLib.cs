@@ -41,13 +41,12 @@ namespace cz.belletix.db
         }
         protected override void FillCommandParameters(DbCommand command, ParameterCollection pc)
         {
-            string org = command.CommandText;
             foreach (DbParameter par in pc.Parameters)
             {
                 command.Parameters.Add(par);
             }
             // Every ':' outside a string literal is replaced; literals such as time strings are kept.
-            command.CommandText = Regex.Replace(org, "'[^']*'|:", m => m.Value == ":" ? "@" : m.Value);
+            command.CommandText = Regex.Replace(command.CommandText, "'[^']*'|:", m => m.Value == ":" ? "@" : m.Value);
         }
         public override DateTime GetDatabaseTime()
         {
