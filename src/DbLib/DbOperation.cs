@@ -467,13 +467,13 @@ namespace DbLib
 				else
 				{
 					int rowcount = pageSize * (index - 1); 
-					string term01 = "";
+					string andTerm = "";
 					if (strTerm != null && strTerm.Length > 0)
 					{
-						term01 = " AND (" + Regex.Replace(strTerm, @"^\s*WHERE\b", "", RegexOptions.IgnoreCase) + ")";
+						andTerm = " AND (" + Regex.Replace(strTerm, @"^\s*WHERE\b", "", RegexOptions.IgnoreCase) + ")";
 					}
 					sql = "SELECT TOP {0} " + selectFields + " FROM {1} WHERE {2} < (SELECT MIN({2}) FROM (SELECT TOP {3} {2} FROM {1} {4} ORDER BY {2} DESC) AS a) {5} ORDER BY {2} DESC";
-					return string.Format(sql, pageSize, table, sortKey, rowcount, strTerm,term01);
+					return string.Format(sql, pageSize, table, sortKey, rowcount, strTerm,andTerm);
 				}
 			}
 			else
@@ -486,13 +486,13 @@ namespace DbLib
 				else
 				{
 					int rowcount = pageSize * (index - 1);
-					string term01 = "";
+					string andTerm = "";
 					if (strTerm != null && strTerm.Length > 0)
 					{
-						term01 = " AND (" + Regex.Replace(strTerm, @"^\s*WHERE\b", "", RegexOptions.IgnoreCase) + ")";
+						andTerm = " AND (" + Regex.Replace(strTerm, @"^\s*WHERE\b", "", RegexOptions.IgnoreCase) + ")";
 					}
 					sql = "SELECT TOP {0} " + selectFields + " FROM {1} WHERE {2} > (SELECT MAX({2}) FROM (SELECT TOP {3} {2} FROM {1} {4} ORDER BY {2}) AS a) {5} ORDER BY {2}";
-					return string.Format(sql, pageSize, table, sortKey, rowcount, strTerm,term01);
+					return string.Format(sql, pageSize, table, sortKey, rowcount, strTerm,andTerm);
 				}
 			}
 		}
