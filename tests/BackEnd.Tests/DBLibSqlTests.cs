@@ -5,7 +5,7 @@ using Xunit;
 
 namespace BackEnd.Tests
 {
-	/// <summary>cz.belletix.db jobs 18 and 19 on "MSSQL", through the SQL Server stand-in.</summary>
+	/// <summary>cz.belletix.db on "MSSQL" (commands, transactions, paged reads and ids), through the SQL Server stand-in.</summary>
 	public class DBLibSqlTests : IClassFixture<DBLibSqlTests.Database>
 	{
 		public class Database

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace BackEnd.Tests
 {
-	/// <summary>System.Data.DbClass jobs 14 to 17 with System.Data.SqlClient, through the SQL Server stand-in.</summary>
+	/// <summary>System.Data.DbClass with System.Data.SqlClient, through the SQL Server stand-in.</summary>
 	public class DbClassTests : IClassFixture<DbClassTests.Database>
 	{
 		public class Database

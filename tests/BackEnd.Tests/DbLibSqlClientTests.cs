@@ -9,7 +9,7 @@ using Xunit;
 
 namespace BackEnd.Tests
 {
-	/// <summary>DbLib jobs 1 to 5, 7, 9 and 11 on SqlClient, through the SQL Server stand-in.</summary>
+	/// <summary>DbLib on SqlClient (connecting, statements, queries, pages, transactions, table structures, imports and scripts), through the SQL Server stand-in.</summary>
 	public class DbLibSqlClientTests : IClassFixture<DbLibSqlClientTests.Database>
 	{
 		public class Database

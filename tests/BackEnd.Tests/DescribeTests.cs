@@ -10,7 +10,7 @@ using Xunit;
 
 namespace BackEnd.Tests
 {
-	/// <summary>Jobs 8, 10, 11 (parsing), 12 and 13: the parts that need no database.</summary>
+	/// <summary>The parts of DbLib that need no database: fields, SQL XML, script parsing, totals and row values.</summary>
 	public class DescribeTests
 	{
 		[Fact]

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace BackEnd.Tests
 {
-	/// <summary>The DbLib and cz.belletix.db jobs on Oracle, through the Oracle stand-in on MariaDB.</summary>
+	/// <summary>DbLib and cz.belletix.db on Oracle, through the Oracle stand-in on MariaDB.</summary>
 	public class OracleTests : IClassFixture<OracleTests.Database>
 	{
 		const string Name = "oracle_jobs";

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace BackEnd.Tests
 {
-	/// <summary>Job 4: the static page filters, which need no database.</summary>
+	/// <summary>The static page filters, which need no database.</summary>
 	public class PagingTests
 	{
 		static DataTable Numbers(int count)

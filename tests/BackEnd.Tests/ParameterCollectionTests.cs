@@ -6,7 +6,7 @@ using Xunit;
 
 namespace BackEnd.Tests
 {
-	/// <summary>Job 20: ParameterCollection on SQLLib, whose parameters need no connection.</summary>
+	/// <summary>ParameterCollection on SQLLib, whose parameters need no connection.</summary>
 	public class ParameterCollectionTests
 	{
 		static DBLib Db()

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace BackEnd.Tests
 {
-	/// <summary>Job 6: the three CommandBuilders and their parameter filling.</summary>
+	/// <summary>The three CommandBuilders and their parameter filling.</summary>
 	public class StatementTests
 	{
 		static TableField[] Fields()
